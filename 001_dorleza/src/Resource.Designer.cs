@@ -115,8 +115,32 @@ namespace dorleza
 		public class Animation
 		{
 			
+			// aapt resource value: 0x7f040008
+			public const int abc_slide_in_bottom = 2130968584;
+			
+			// aapt resource value: 0x7f040009
+			public const int abc_slide_in_top = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int abc_slide_out_bottom = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public const int abc_slide_out_top = 2130968587;
+			
 			// aapt resource value: 0x7f040000
 			public const int accelerate_cubic = 2130968576;
+			
+			// aapt resource value: 0x7f04000c
+			public const int anim_double_flyout = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int anim_double_stay = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int anim_push_left_in = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int anim_push_left_out = 2130968591;
 			
 			// aapt resource value: 0x7f040001
 			public const int close_main = 2130968577;
@@ -133,11 +157,35 @@ namespace dorleza
 			// aapt resource value: 0x7f040005
 			public const int fade_out = 2130968581;
 			
+			// aapt resource value: 0x7f040010
+			public const int hold = 2130968592;
+			
 			// aapt resource value: 0x7f040006
 			public const int open_main = 2130968582;
 			
 			// aapt resource value: 0x7f040007
 			public const int open_next = 2130968583;
+			
+			// aapt resource value: 0x7f040011
+			public const int slide_in = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public const int slide_out = 2130968594;
+			
+			// aapt resource value: 0x7f040013
+			public const int slide_out_left = 2130968595;
+			
+			// aapt resource value: 0x7f040014
+			public const int SlideInLeftOffer = 2130968596;
+			
+			// aapt resource value: 0x7f040015
+			public const int SlideInNoneOffer = 2130968597;
+			
+			// aapt resource value: 0x7f040016
+			public const int SlideInRightOffer = 2130968598;
+			
+			// aapt resource value: 0x7f040017
+			public const int SlideOutLeftOffer = 2130968599;
 			
 			static Animation()
 			{
@@ -155,11 +203,17 @@ namespace dorleza
 			// aapt resource value: 0x7f0d0001
 			public const int cats = 2131558401;
 			
+			// aapt resource value: 0x7f0d0004
+			public const int cats_array = 2131558404;
+			
 			// aapt resource value: 0x7f0d0002
 			public const int cities = 2131558402;
 			
 			// aapt resource value: 0x7f0d0003
 			public const int genders = 2131558403;
+			
+			// aapt resource value: 0x7f0d0005
+			public const int main_categories = 2131558405;
 			
 			// aapt resource value: 0x7f0d0000
 			public const int tabs = 2131558400;
@@ -651,6 +705,9 @@ namespace dorleza
 		public class Dimension
 		{
 			
+			// aapt resource value: 0x7f0b001c
+			public const int actionbar_home_width = 2131427356;
+			
 			// aapt resource value: 0x7f0b0009
 			public const int com_facebook_loginview_compound_drawable_padding = 2131427337;
 			
@@ -1093,11 +1150,23 @@ namespace dorleza
 			// aapt resource value: 0x7f020071
 			public const int help1 = 2130837617;
 			
+			// aapt resource value: 0x7f0200c8
+			public const int help_1 = 2130837704;
+			
+			// aapt resource value: 0x7f0200c9
+			public const int help_2 = 2130837705;
+			
+			// aapt resource value: 0x7f0200ca
+			public const int help_3 = 2130837706;
+			
 			// aapt resource value: 0x7f020072
 			public const int horizontal_progress = 2130837618;
 			
 			// aapt resource value: 0x7f020073
 			public const int ic_avatar = 2130837619;
+			
+			// aapt resource value: 0x7f0200cb
+			public const int ic_btn_voice_search_holo_dark = 2130837707;
 			
 			// aapt resource value: 0x7f020074
 			public const int ic_compass = 2130837620;
@@ -1189,6 +1258,24 @@ namespace dorleza
 			// aapt resource value: 0x7f020091
 			public const int menu_dropdown_panel_dorleza = 2130837649;
 			
+			// aapt resource value: 0x7f0200cc
+			public const int menu_icon_account = 2130837708;
+			
+			// aapt resource value: 0x7f0200cd
+			public const int menu_icon_clock = 2130837709;
+			
+			// aapt resource value: 0x7f0200ce
+			public const int menu_icon_like = 2130837710;
+			
+			// aapt resource value: 0x7f0200cf
+			public const int menu_icon_list = 2130837711;
+			
+			// aapt resource value: 0x7f0200d0
+			public const int menu_icon_places = 2130837712;
+			
+			// aapt resource value: 0x7f0200d1
+			public const int menu_icon_settings = 2130837713;
+			
 			// aapt resource value: 0x7f020092
 			public const int mint_action_bar = 2130837650;
 			
@@ -1230,6 +1317,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f02009f
 			public const int ptrsharp_serious_business_gradient = 2130837663;
+			
+			// aapt resource value: 0x7f0200d2
+			public const int push_icon = 2130837714;
 			
 			// aapt resource value: 0x7f0200a0
 			public const int sale = 2130837664;
@@ -1360,6 +1450,135 @@ namespace dorleza
 		
 		public class Id
 		{
+			
+			// aapt resource value: 0x7f0700c9
+			public const int autocomplete = 2131165385;
+			
+			// aapt resource value: 0x7f0700ca
+			public const int avatar = 2131165386;
+			
+			// aapt resource value: 0x7f0700cb
+			public const int bcr_value = 2131165387;
+			
+			// aapt resource value: 0x7f0700cc
+			public const int btAnonymous = 2131165388;
+			
+			// aapt resource value: 0x7f0700cd
+			public const int btLeft = 2131165389;
+			
+			// aapt resource value: 0x7f0700ce
+			public const int btLogIn = 2131165390;
+			
+			// aapt resource value: 0x7f0700cf
+			public const int btNegativeDialog = 2131165391;
+			
+			// aapt resource value: 0x7f0700d0
+			public const int btnOK = 2131165392;
+			
+			// aapt resource value: 0x7f0700d1
+			public const int btOk = 2131165393;
+			
+			// aapt resource value: 0x7f0700d2
+			public const int btPositiveDialog = 2131165394;
+			
+			// aapt resource value: 0x7f0700d3
+			public const int btRight = 2131165395;
+			
+			// aapt resource value: 0x7f0700d4
+			public const int buttonFacebook = 2131165396;
+			
+			// aapt resource value: 0x7f0700d5
+			public const int buttonLogin = 2131165397;
+			
+			// aapt resource value: 0x7f0700d6
+			public const int buttonRegister = 2131165398;
+			
+			// aapt resource value: 0x7f0700d7
+			public const int buttonRegisterSend = 2131165399;
+			
+			// aapt resource value: 0x7f0700d8
+			public const int caption = 2131165400;
+			
+			// aapt resource value: 0x7f0700d9
+			public const int cityitem_katowice = 2131165401;
+			
+			// aapt resource value: 0x7f0700da
+			public const int cityitem_krakow = 2131165402;
+			
+			// aapt resource value: 0x7f0700db
+			public const int cityitem_lublin = 2131165403;
+			
+			// aapt resource value: 0x7f0700dc
+			public const int cityitem_poznan = 2131165404;
+			
+			// aapt resource value: 0x7f0700dd
+			public const int cityitem_warszawa = 2131165405;
+			
+			// aapt resource value: 0x7f0700de
+			public const int cityitem_wroclaw = 2131165406;
+			
+			// aapt resource value: 0x7f0700df
+			public const int editTextEmail = 2131165407;
+			
+			// aapt resource value: 0x7f0700e0
+			public const int editTextLogin = 2131165408;
+			
+			// aapt resource value: 0x7f0700e1
+			public const int editTextName = 2131165409;
+			
+			// aapt resource value: 0x7f0700e2
+			public const int editTextPassword = 2131165410;
+			
+			// aapt resource value: 0x7f0700e3
+			public const int editTextPasswordRegister = 2131165411;
+			
+			// aapt resource value: 0x7f0700e4
+			public const int galleryPager = 2131165412;
+			
+			// aapt resource value: 0x7f0700e5
+			public const int HomePager = 2131165413;
+			
+			// aapt resource value: 0x7f0700e6
+			public const int HomePagerIndicator = 2131165414;
+			
+			// aapt resource value: 0x7f0700e7
+			public const int image = 2131165415;
+			
+			// aapt resource value: 0x7f0700e8
+			public const int imageView = 2131165416;
+			
+			// aapt resource value: 0x7f0700e9
+			public const int ImageView1 = 2131165417;
+			
+			// aapt resource value: 0x7f0700ea
+			public const int img = 2131165418;
+			
+			// aapt resource value: 0x7f0700eb
+			public const int imgViewImage2 = 2131165419;
+			
+			// aapt resource value: 0x7f0700ec
+			public const int loader = 2131165420;
+			
+			// aapt resource value: 0x7f0700ed
+			public const int m_share = 2131165421;
+			
+			// aapt resource value: 0x7f0700ee
+			public const int menuLayout = 2131165422;
+			
+			// aapt resource value: 0x7f0700ef
+			public const int no_history = 2131165423;
+			
+			// aapt resource value: 0x7f0700f0
+			public const int offer_fav_off = 2131165424;
+			
+			// aapt resource value: 0x7f0700f1
+			public const int offer_fav_on = 2131165425;
+			
+			// aapt resource value: 0x7f0700f2
+			public const int offer_navigate = 2131165426;
+			
+			// aapt resource value: 0x7f0700f3
+			public const int progress = 2131165427;
 			
 			// aapt resource value: 0x7f0700a1
 			public const int RelativeLayout1 = 2131165345;
@@ -1745,6 +1964,9 @@ namespace dorleza
 			// aapt resource value: 0x7f070002
 			public const int satellite = 2131165186;
 			
+			// aapt resource value: 0x7f0700f4
+			public const int scanEntryBtn = 2131165428;
+			
 			// aapt resource value: 0x7f07001b
 			public const int scrollView1 = 2131165211;
 			
@@ -1753,6 +1975,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f07000a
 			public const int selected_view = 2131165194;
+			
+			// aapt resource value: 0x7f0700f5
+			public const int share_offer = 2131165429;
 			
 			// aapt resource value: 0x7f0700c8
 			public const int shareMenuItem = 2131165384;
@@ -1765,6 +1990,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f070080
 			public const int snippet = 2131165312;
+			
+			// aapt resource value: 0x7f0700f6
+			public const int spinnerCategory = 2131165430;
 			
 			// aapt resource value: 0x7f070065
 			public const int spinnerCatSelector = 2131165285;
@@ -1784,6 +2012,9 @@ namespace dorleza
 			// aapt resource value: 0x7f07002e
 			public const int tb1 = 2131165230;
 			
+			// aapt resource value: 0x7f0700f7
+			public const int tbAddress = 2131165431;
+			
 			// aapt resource value: 0x7f07008b
 			public const int tbAddressListItemSmall = 2131165323;
 			
@@ -1802,17 +2033,35 @@ namespace dorleza
 			// aapt resource value: 0x7f070015
 			public const int tbBillError = 2131165205;
 			
+			// aapt resource value: 0x7f0700f8
+			public const int tbCategory = 2131165432;
+			
 			// aapt resource value: 0x7f0700ac
 			public const int tbCategoryName = 2131165356;
+			
+			// aapt resource value: 0x7f0700f9
+			public const int tbContent = 2131165433;
 			
 			// aapt resource value: 0x7f07007c
 			public const int tbDate = 2131165308;
 			
+			// aapt resource value: 0x7f0700fa
+			public const int tbDesc = 2131165434;
+			
 			// aapt resource value: 0x7f070073
 			public const int tbDescTitle = 2131165299;
 			
+			// aapt resource value: 0x7f0700fb
+			public const int tbDist = 2131165435;
+			
+			// aapt resource value: 0x7f0700fc
+			public const int tbDistance = 2131165436;
+			
 			// aapt resource value: 0x7f07008c
 			public const int tbDistanceListItemSmall = 2131165324;
+			
+			// aapt resource value: 0x7f0700fd
+			public const int tbHeader = 2131165437;
 			
 			// aapt resource value: 0x7f07001d
 			public const int tbHeader1 = 2131165213;
@@ -1856,8 +2105,17 @@ namespace dorleza
 			// aapt resource value: 0x7f07002b
 			public const int tbMail = 2131165227;
 			
+			// aapt resource value: 0x7f0700fe
+			public const int tbmsg = 2131165438;
+			
+			// aapt resource value: 0x7f0700ff
+			public const int tbmsgtitle = 2131165439;
+			
 			// aapt resource value: 0x7f07002a
 			public const int tbName = 2131165226;
+			
+			// aapt resource value: 0x7f070100
+			public const int tbNoData = 2131165440;
 			
 			// aapt resource value: 0x7f070067
 			public const int tbOfferName = 2131165287;
@@ -1882,6 +2140,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f07009c
 			public const int tbPriceBox = 2131165340;
+			
+			// aapt resource value: 0x7f070101
+			public const int tbPriceTite = 2131165441;
 			
 			// aapt resource value: 0x7f07009b
 			public const int tbPriceTitle = 2131165339;
@@ -1916,29 +2177,71 @@ namespace dorleza
 			// aapt resource value: 0x7f070074
 			public const int tbtest = 2131165300;
 			
+			// aapt resource value: 0x7f070102
+			public const int termsContainer = 2131165442;
+			
+			// aapt resource value: 0x7f070103
+			public const int termsdecline = 2131165443;
+			
 			// aapt resource value: 0x7f070003
 			public const int terrain = 2131165187;
 			
 			// aapt resource value: 0x7f070005
 			public const int text = 2131165189;
 			
+			// aapt resource value: 0x7f070104
+			public const int textAddress = 2131165444;
+			
+			// aapt resource value: 0x7f070105
+			public const int textCategory = 2131165445;
+			
+			// aapt resource value: 0x7f070106
+			public const int textDistance = 2131165446;
+			
+			// aapt resource value: 0x7f070107
+			public const int textName = 2131165447;
+			
+			// aapt resource value: 0x7f070108
+			public const int textPercent = 2131165448;
+			
 			// aapt resource value: 0x7f0700ae
 			public const int textView = 2131165358;
+			
+			// aapt resource value: 0x7f070109
+			public const int TextView1 = 2131165449;
 			
 			// aapt resource value: 0x7f070012
 			public const int textView1 = 2131165202;
 			
+			// aapt resource value: 0x7f07010a
+			public const int TextView2 = 2131165450;
+			
 			// aapt resource value: 0x7f070031
 			public const int textView2 = 2131165233;
+			
+			// aapt resource value: 0x7f07010b
+			public const int TextView3 = 2131165451;
 			
 			// aapt resource value: 0x7f07006a
 			public const int textView3 = 2131165290;
 			
+			// aapt resource value: 0x7f07010c
+			public const int TextView4 = 2131165452;
+			
+			// aapt resource value: 0x7f07010d
+			public const int textView4 = 2131165453;
+			
 			// aapt resource value: 0x7f0700b3
 			public const int textView5 = 2131165363;
 			
+			// aapt resource value: 0x7f07010e
+			public const int textViewTelraren = 2131165454;
+			
 			// aapt resource value: 0x7f07007f
 			public const int title = 2131165311;
+			
+			// aapt resource value: 0x7f07010f
+			public const int toastTitle = 2131165455;
 			
 			// aapt resource value: 0x7f07000f
 			public const int triangle = 2131165199;
@@ -1946,11 +2249,47 @@ namespace dorleza
 			// aapt resource value: 0x7f0700a7
 			public const int ttbPoints = 2131165351;
 			
+			// aapt resource value: 0x7f070110
+			public const int tVContent = 2131165456;
+			
+			// aapt resource value: 0x7f070111
+			public const int tvContent = 2131165457;
+			
+			// aapt resource value: 0x7f070112
+			public const int tvDirection = 2131165458;
+			
 			// aapt resource value: 0x7f070054
 			public const int tvDistance = 2131165268;
 			
+			// aapt resource value: 0x7f070113
+			public const int tvHeader = 2131165459;
+			
+			// aapt resource value: 0x7f070114
+			public const int tvHistoryBill = 2131165460;
+			
+			// aapt resource value: 0x7f070115
+			public const int tvHistoryDate = 2131165461;
+			
+			// aapt resource value: 0x7f070116
+			public const int tvHistoryName = 2131165462;
+			
+			// aapt resource value: 0x7f070117
+			public const int tvLoyaltyName = 2131165463;
+			
+			// aapt resource value: 0x7f070118
+			public const int tvLoyaltyPoints = 2131165464;
+			
+			// aapt resource value: 0x7f070119
+			public const int tVTitle = 2131165465;
+			
 			// aapt resource value: 0x7f070055
 			public const int tvWait = 2131165269;
+			
+			// aapt resource value: 0x7f07011a
+			public const int txtSubTitle = 2131165466;
+			
+			// aapt resource value: 0x7f07011b
+			public const int txtTitle = 2131165467;
 			
 			// aapt resource value: 0x7f070010
 			public const int underline = 2131165200;
@@ -1958,11 +2297,17 @@ namespace dorleza
 			// aapt resource value: 0x7f07000e
 			public const int vertical = 2131165198;
 			
+			// aapt resource value: 0x7f07011c
+			public const int vp_main = 2131165468;
+			
 			// aapt resource value: 0x7f070011
 			public const int web = 2131165201;
 			
 			// aapt resource value: 0x7f07005d
 			public const int webView = 2131165277;
+			
+			// aapt resource value: 0x7f07011d
+			public const int webview = 2131165469;
 			
 			static Id()
 			{
@@ -1986,6 +2331,12 @@ namespace dorleza
 			// aapt resource value: 0x7f090002
 			public const int default_title_indicator_footer_indicator_style = 2131296258;
 			
+			// aapt resource value: 0x7f090007
+			public const int ga_dispatchPeriod = 2131296263;
+			
+			// aapt resource value: 0x7f090008
+			public const int gcm_push_refresh_time = 2131296264;
+			
 			// aapt resource value: 0x7f090005
 			public const int google_analytics_period = 2131296261;
 			
@@ -1997,6 +2348,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f090004
 			public const int timeout = 2131296260;
+			
+			// aapt resource value: 0x7f090009
+			public const int timeout_webapi = 2131296265;
 			
 			static Integer()
 			{
@@ -2014,6 +2368,9 @@ namespace dorleza
 			// aapt resource value: 0x7f030000
 			public const int About = 2130903040;
 			
+			// aapt resource value: 0x7f03004a
+			public const int activity_about = 2130903114;
+			
 			// aapt resource value: 0x7f030001
 			public const int Activity_Bill = 2130903041;
 			
@@ -2022,6 +2379,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f030003
 			public const int Activity_Help = 2130903043;
+			
+			// aapt resource value: 0x7f03004b
+			public const int activity_help = 2130903115;
 			
 			// aapt resource value: 0x7f030004
 			public const int Activity_Login = 2130903044;
@@ -2052,6 +2412,12 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f03000d
 			public const int Activity_Terms = 2130903053;
+			
+			// aapt resource value: 0x7f03004c
+			public const int Alert_Layout = 2130903116;
+			
+			// aapt resource value: 0x7f03004d
+			public const int BCR_Layout = 2130903117;
 			
 			// aapt resource value: 0x7f03000e
 			public const int BigNotification = 2130903054;
@@ -2107,8 +2473,26 @@ namespace dorleza
 			// aapt resource value: 0x7f03001f
 			public const int compass_layout = 2130903071;
 			
+			// aapt resource value: 0x7f03004e
+			public const int ConnectionAlert = 2130903118;
+			
 			// aapt resource value: 0x7f030020
 			public const int custom_progress = 2130903072;
+			
+			// aapt resource value: 0x7f03004f
+			public const int CustomActionBarSpinner = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int customAlertDialog = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int customAlertDialogOneBt = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int customAlertDialogWithCloseBt = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int customToast = 2130903123;
 			
 			// aapt resource value: 0x7f030021
 			public const int dialog_close = 2130903073;
@@ -2124,6 +2508,9 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f030025
 			public const int Fragment_Blank = 2130903077;
+			
+			// aapt resource value: 0x7f030054
+			public const int fragment_catlist = 2130903124;
 			
 			// aapt resource value: 0x7f030026
 			public const int Fragment_Help = 2130903078;
@@ -2152,6 +2539,9 @@ namespace dorleza
 			// aapt resource value: 0x7f03002e
 			public const int history_item = 2130903086;
 			
+			// aapt resource value: 0x7f030055
+			public const int HomeActivity = 2130903125;
+			
 			// aapt resource value: 0x7f03002f
 			public const int InfoWindow = 2130903087;
 			
@@ -2161,14 +2551,53 @@ namespace dorleza
 			// aapt resource value: 0x7f030031
 			public const int Item_List_Small = 2130903089;
 			
+			// aapt resource value: 0x7f030056
+			public const int Left_Menu_List_Layout = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int Left_Menu_Position = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int list_cat_item = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int list_item_spinner = 2130903129;
+			
+			// aapt resource value: 0x7f03005a
+			public const int listitem_small = 2130903130;
+			
+			// aapt resource value: 0x7f03005b
+			public const int listOffer = 2130903131;
+			
+			// aapt resource value: 0x7f03005c
+			public const int listViewItemOffer2 = 2130903132;
+			
 			// aapt resource value: 0x7f030032
 			public const int load_more = 2130903090;
+			
+			// aapt resource value: 0x7f03005d
+			public const int login = 2130903133;
 			
 			// aapt resource value: 0x7f030033
 			public const int login_layout = 2130903091;
 			
+			// aapt resource value: 0x7f03005e
+			public const int Main = 2130903134;
+			
+			// aapt resource value: 0x7f03005f
+			public const int Menu_Layout = 2130903135;
+			
 			// aapt resource value: 0x7f030034
 			public const int new_compass = 2130903092;
+			
+			// aapt resource value: 0x7f030060
+			public const int notification = 2130903136;
+			
+			// aapt resource value: 0x7f030061
+			public const int Offer = 2130903137;
+			
+			// aapt resource value: 0x7f030062
+			public const int OfferLayout = 2130903138;
 			
 			// aapt resource value: 0x7f030035
 			public const int OfferTestLayout = 2130903093;
@@ -2176,11 +2605,29 @@ namespace dorleza
 			// aapt resource value: 0x7f030036
 			public const int PagerStrip = 2130903094;
 			
+			// aapt resource value: 0x7f030063
+			public const int popup_window = 2130903139;
+			
 			// aapt resource value: 0x7f030037
 			public const int PriceLayout = 2130903095;
 			
+			// aapt resource value: 0x7f030064
+			public const int progress_dialog = 2130903140;
+			
+			// aapt resource value: 0x7f030065
+			public const int progressbar_progress = 2130903141;
+			
+			// aapt resource value: 0x7f030066
+			public const int PromoListFragmentLayout = 2130903142;
+			
+			// aapt resource value: 0x7f030067
+			public const int PromoMasonry = 2130903143;
+			
 			// aapt resource value: 0x7f030038
 			public const int ptrsharp_header = 2130903096;
+			
+			// aapt resource value: 0x7f030068
+			public const int sale_dialog = 2130903144;
 			
 			// aapt resource value: 0x7f030039
 			public const int scanner = 2130903097;
@@ -2209,6 +2656,9 @@ namespace dorleza
 			// aapt resource value: 0x7f030041
 			public const int Splash = 2130903105;
 			
+			// aapt resource value: 0x7f030069
+			public const int Success_Layout = 2130903145;
+			
 			// aapt resource value: 0x7f030042
 			public const int tab_layout = 2130903106;
 			
@@ -2221,11 +2671,20 @@ namespace dorleza
 			// aapt resource value: 0x7f030045
 			public const int toast_layout = 2130903109;
 			
+			// aapt resource value: 0x7f03006a
+			public const int Tutorial = 2130903146;
+			
 			// aapt resource value: 0x7f030046
 			public const int vpi__tab = 2130903110;
 			
 			// aapt resource value: 0x7f030047
 			public const int ZXing = 2130903111;
+			
+			// aapt resource value: 0x7f03006b
+			public const int zxing_overlay = 2130903147;
+			
+			// aapt resource value: 0x7f03006c
+			public const int ZxingOverlay = 2130903148;
 			
 			// aapt resource value: 0x7f030048
 			public const int zxingscanneractivitylayout = 2130903112;
@@ -2246,11 +2705,20 @@ namespace dorleza
 		public class Menu
 		{
 			
+			// aapt resource value: 0x7f0e0002
+			public const int citylist = 2131623938;
+			
 			// aapt resource value: 0x7f0e0000
 			public const int Home = 2131623936;
 			
+			// aapt resource value: 0x7f0e0003
+			public const int offer = 2131623939;
+			
 			// aapt resource value: 0x7f0e0001
 			public const int OfferMenu = 2131623937;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int top_menu = 2131623940;
 			
 			static Menu()
 			{
@@ -2264,6 +2732,57 @@ namespace dorleza
 		
 		public class String
 		{
+			
+			// aapt resource value: 0x7f08006e
+			public const int akt_connection_error = 2131230830;
+			
+			// aapt resource value: 0x7f08006f
+			public const int akt_download_error = 2131230831;
+			
+			// aapt resource value: 0x7f080070
+			public const int akt_error_title = 2131230832;
+			
+			// aapt resource value: 0x7f080071
+			public const int alert_act_ok = 2131230833;
+			
+			// aapt resource value: 0x7f080072
+			public const int alert_critical_error = 2131230834;
+			
+			// aapt resource value: 0x7f080073
+			public const int alert_nie = 2131230835;
+			
+			// aapt resource value: 0x7f080074
+			public const int alert_no_conn_content = 2131230836;
+			
+			// aapt resource value: 0x7f080075
+			public const int alert_no_conn_title = 2131230837;
+			
+			// aapt resource value: 0x7f080076
+			public const int alert_not_found_fav = 2131230838;
+			
+			// aapt resource value: 0x7f080077
+			public const int alert_poz = 2131230839;
+			
+			// aapt resource value: 0x7f080078
+			public const int alert_title = 2131230840;
+			
+			// aapt resource value: 0x7f080079
+			public const int alert_titleInfo = 2131230841;
+			
+			// aapt resource value: 0x7f08007a
+			public const int alert_try_connection = 2131230842;
+			
+			// aapt resource value: 0x7f08007b
+			public const int alert_try_lt = 2131230843;
+			
+			// aapt resource value: 0x7f08007c
+			public const int alert_try_rt = 2131230844;
+			
+			// aapt resource value: 0x7f08007d
+			public const int anonymouse_entry = 2131230845;
+			
+			// aapt resource value: 0x7f08007e
+			public const int Anuluj = 2131230846;
 			
 			// aapt resource value: 0x7f080039
 			public const int app_id = 2131230777;
@@ -2508,8 +3027,17 @@ namespace dorleza
 			// aapt resource value: 0x7f080013
 			public const int common_signin_button_text_long = 2131230739;
 			
+			// aapt resource value: 0x7f08007f
+			public const int dialog1_eerror4 = 2131230847;
+			
+			// aapt resource value: 0x7f080080
+			public const int dialog1_eerror5 = 2131230848;
+			
 			// aapt resource value: 0x7f080046
 			public const int error = 2131230790;
+			
+			// aapt resource value: 0x7f080081
+			public const int error_connection = 2131230849;
 			
 			// aapt resource value: 0x7f080048
 			public const int error_download = 2131230792;
@@ -2526,14 +3054,29 @@ namespace dorleza
 			// aapt resource value: 0x7f08004f
 			public const int get_offer = 2131230799;
 			
+			// aapt resource value: 0x7f080082
+			public const int help_1 = 2131230850;
+			
+			// aapt resource value: 0x7f080083
+			public const int help_2 = 2131230851;
+			
+			// aapt resource value: 0x7f080084
+			public const int help_3 = 2131230852;
+			
 			// aapt resource value: 0x7f080043
 			public const int help_title = 2131230787;
 			
 			// aapt resource value: 0x7f08001a
 			public const int library_name = 2131230746;
 			
+			// aapt resource value: 0x7f080085
+			public const int login_entry = 2131230853;
+			
 			// aapt resource value: 0x7f08004e
 			public const int map = 2131230798;
+			
+			// aapt resource value: 0x7f080086
+			public const int no_connection = 2131230854;
 			
 			// aapt resource value: 0x7f08003e
 			public const int no_fav = 2131230782;
@@ -2549,6 +3092,18 @@ namespace dorleza
 			
 			// aapt resource value: 0x7f08003d
 			public const int no_internet = 2131230781;
+			
+			// aapt resource value: 0x7f080087
+			public const int offer_not_found = 2131230855;
+			
+			// aapt resource value: 0x7f080088
+			public const int offer_not_found_desc = 2131230856;
+			
+			// aapt resource value: 0x7f080089
+			public const int ok = 2131230857;
+			
+			// aapt resource value: 0x7f08008a
+			public const int Ponow = 2131230858;
 			
 			// aapt resource value: 0x7f08003a
 			public const int promo_1 = 2131230778;

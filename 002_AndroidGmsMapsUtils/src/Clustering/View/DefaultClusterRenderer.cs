@@ -13,6 +13,7 @@ using Java.Lang;
 
 namespace Android.Gms.Maps.Utils.Clustering.View
 {
+	using Projection = global::Android.Gms.Maps.Projection;
 	/// <summary>
 	/// DoNotGenerateAcw is set because the Java class already exists in the library, so no
 	/// Java-side wrapper is produced for it. Subclasses declared in managed code still get their
