@@ -1,18 +1,72 @@
 // Example of the maps utility binding: spherical geometry, polylines and the Mercator projection
-// on a few points of its own, through the binding's wrappers.
+// on a few points of its own, then marker collections, clustering and cluster rendering on a map
+// stand-in, through the binding's wrappers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Gms.Maps.Utils;
+using Android.Gms.Maps.Utils.Clustering;
+using Android.Gms.Maps.Utils.Clustering.View;
 using Android.Gms.Maps.Utils.Projection;
+
+// A place to cluster: the binding's ClusterItem implemented in managed code.
+class Place : Java.Lang.Object, IClusterItem
+{
+	public Place (string name, double latitude, double longitude)
+	{
+		Name = name;
+		Position = new LatLng (latitude, longitude);
+	}
+
+	public string Name { get; }
+	public LatLng Position { get; }
+}
+
+// The default renderer, with the item markers named after their places.
+class PlaceRenderer : DefaultClusterRenderer
+{
+	public PlaceRenderer (Android.Content.Context context, GoogleMap map, ClusterManager manager) : base (context, map, manager)
+	{
+	}
+
+	protected override void OnBeforeClusterItemRendered (Java.Lang.Object item, MarkerOptions options)
+	{
+		options.SetTitle (((Place) item).Name);
+	}
+}
+
+// A marker click listener of one marker collection.
+class CollectionClicks : Java.Lang.Object, GoogleMap.IOnMarkerClickListener
+{
+	readonly string collection;
+
+	public CollectionClicks (string collection)
+	{
+		this.collection = collection;
+	}
+
+	public bool OnMarkerClick (Marker marker)
+	{
+		Console.WriteLine ($"{collection} listener: click on {marker.Title}");
+		return true;
+	}
+}
 
 static class Program
 {
 	static string Show (LatLng p)
 	{
 		return p == null ? "null" : string.Format (CultureInfo.InvariantCulture, "({0:F5}, {1:F5})", p.Latitude, p.Longitude);
+	}
+
+	static void PrintMarkers (GoogleMap map)
+	{
+		Console.WriteLine ($"zoom {map.CameraPosition.Zoom}: {map.Markers.Count} markers");
+		foreach (var m in map.Markers.OrderBy (m => m.Icon == null).ThenBy (m => m.Title))
+			Console.WriteLine ($"  {(m.Icon == null ? m.Title : "cluster " + m.Icon)} at {Show (m.Position)}");
 	}
 
 	static void Main ()
@@ -47,5 +101,49 @@ static class Program
 		var projection = new SphericalMercatorProjection (256);
 		var point = projection.ToPoint (warsaw);
 		Console.WriteLine (string.Format (CultureInfo.InvariantCulture, "Warsaw on a 256 px world: ({0:F3}, {1:F3}), back: {2}", point.X, point.Y, Show (projection.ToLatLng (point))));
+	
+		Console.WriteLine ("== marker collections");
+		var map = new GoogleMap ();
+		var markerManager = new MarkerManager (map);
+		map.SetOnMarkerClickListener (markerManager);
+		var cafes = markerManager.NewCollection ("cafes");
+		var museums = markerManager.NewCollection ("museums");
+		cafes.SetOnMarkerClickListener (new CollectionClicks ("cafes"));
+		museums.SetOnMarkerClickListener (new CollectionClicks ("museums"));
+		cafes.AddMarker (new MarkerOptions ().SetPosition (new LatLng (52.2486, 21.0127)).SetTitle ("Cafe on the Old Town square"));
+		var museum = museums.AddMarker (new MarkerOptions ().SetPosition (new LatLng (52.2419, 21.0287)).SetTitle ("Science Centre"));
+		museums.AddMarker (new MarkerOptions ().SetPosition (new LatLng (52.2316, 21.0244)).SetTitle ("National Museum"));
+		Console.WriteLine ($"cafes {cafes.Markers.Count}, museums {markerManager.GetCollection ("museums").Markers.Count}, on the map {map.Markers.Count}");
+		map.ClickMarker (museum);
+		museums.Remove (museum);
+		Console.WriteLine ($"after removing {museum.Title}: museums {museums.Markers.Count}, on the map {map.Markers.Count}");
+
+		Console.WriteLine ("== clustering");
+		var cityMap = new GoogleMap ();
+		var context = new Android.App.Application ();
+		var clusterManager = new ClusterManager (context, cityMap);
+		clusterManager.SetRenderer (new PlaceRenderer (context, cityMap, clusterManager));
+		cityMap.SetOnCameraChangeListener (clusterManager);
+		cityMap.SetOnMarkerClickListener (clusterManager);
+		clusterManager.ClusterClick += (sender, e) => Console.WriteLine ($"cluster click: {e.P0.Size} places at {Show (e.P0.Position)}");
+		clusterManager.ClusterItemClick += (sender, e) => Console.WriteLine ($"place click: {((Place) e.P0).Name}");
+		var places = new List<Place> ();
+		for (int i = 0; i < 12; i++)
+			places.Add (new Place ($"Old Town {i + 1}", 52.2475 + i % 4 * 0.0007, 21.0110 + i / 4 * 0.0009));
+		for (int i = 0; i < 6; i++)
+			places.Add (new Place ($"Mokotow {i + 1}", 52.1935 + i % 2 * 0.0012, 21.0160 + i / 2 * 0.0012));
+		for (int i = 0; i < 8; i++)
+			places.Add (new Place ($"Warsaw {i + 1}", 52.21 + i * 0.011, 20.95 + i % 3 * 0.04));
+		for (int i = 0; i < 5; i++)
+			places.Add (new Place ($"Krakow {i + 1}", 50.0600 + i * 0.002, 19.9200 + i * 0.003));
+		places.Add (new Place ("Gdansk", gdansk.Latitude, gdansk.Longitude));
+		clusterManager.AddItems (places);
+		Console.WriteLine ($"{places.Count} places");
+		cityMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (new LatLng (52, 19.5), 6));
+		PrintMarkers (cityMap);
+		cityMap.ClickMarker (cityMap.Markers.Where (m => m.Icon != null).OrderBy (m => SphericalUtil.ComputeDistanceBetween (m.Position, warsaw)).First ());
+		cityMap.MoveCamera (CameraUpdateFactory.NewLatLngZoom (warsaw, 14));
+		PrintMarkers (cityMap);
+		cityMap.ClickMarker (cityMap.Markers.First (m => m.Title == "Warsaw 3"));
 	}
 }

@@ -753,6 +753,110 @@ namespace Android.Gms.Maps.Utils.Clustering {
 			}
 		}
 
+		#region "Event implementation for Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListener"
+		public event EventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.ClusterClickEventArgs> ClusterClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterClickListener,
+						__CreateIOnClusterClickListenerImplementor,
+						SetOnClusterClickListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterClickListener,
+						global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListenerImplementor.__IsEmpty,
+						__v => SetOnClusterClickListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		WeakReference weak_implementor_SetOnClusterClickListener;
+
+		global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListenerImplementor __CreateIOnClusterClickListenerImplementor ()
+		{
+			return new global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterClickListenerImplementor (this);
+		}
+		#endregion
+
+		#region "Event implementation for Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListener"
+		public event EventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.ClusterInfoWindowClickEventArgs> ClusterInfoWindowClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterInfoWindowClickListener,
+						__CreateIOnClusterInfoWindowClickListenerImplementor,
+						SetOnClusterInfoWindowClickListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterInfoWindowClickListener,
+						global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListenerImplementor.__IsEmpty,
+						__v => SetOnClusterInfoWindowClickListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		WeakReference weak_implementor_SetOnClusterInfoWindowClickListener;
+
+		global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListenerImplementor __CreateIOnClusterInfoWindowClickListenerImplementor ()
+		{
+			return new global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterInfoWindowClickListenerImplementor (this);
+		}
+		#endregion
+
+		#region "Event implementation for Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListener"
+		public event EventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.ClusterItemClickEventArgs> ClusterItemClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterItemClickListener,
+						__CreateIOnClusterItemClickListenerImplementor,
+						SetOnClusterItemClickListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterItemClickListener,
+						global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListenerImplementor.__IsEmpty,
+						__v => SetOnClusterItemClickListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		WeakReference weak_implementor_SetOnClusterItemClickListener;
+
+		global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListenerImplementor __CreateIOnClusterItemClickListenerImplementor ()
+		{
+			return new global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemClickListenerImplementor (this);
+		}
+		#endregion
+
+		#region "Event implementation for Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListener"
+		public event EventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.ClusterItemInfoWindowClickEventArgs> ClusterItemInfoWindowClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterItemInfoWindowClickListener,
+						__CreateIOnClusterItemInfoWindowClickListenerImplementor,
+						SetOnClusterItemInfoWindowClickListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListener, global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor>(
+						ref weak_implementor_SetOnClusterItemInfoWindowClickListener,
+						global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor.__IsEmpty,
+						__v => SetOnClusterItemInfoWindowClickListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		WeakReference weak_implementor_SetOnClusterItemInfoWindowClickListener;
+
+		global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor __CreateIOnClusterItemInfoWindowClickListenerImplementor ()
+		{
+			return new global::Android.Gms.Maps.Utils.Clustering.ClusterManager.IOnClusterItemInfoWindowClickListenerImplementor (this);
+		}
+		#endregion
+
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.google.maps.android.clustering']/class[@name='ClusterManager.ClusterTask']"
 		[global::Android.Runtime.Register ("com/google/maps/android/clustering/ClusterManager$ClusterTask", DoNotGenerateAcw=true)]
 		public class ClusterTask : global::Android.OS.AsyncTask {

@@ -1,0 +1,33 @@
+// Stand-in for Mono.Android's Java.Interop.EventHelper, behind the binding's listener events: one
+// implementor per event carries the handlers; it becomes the listener when the first handler is added
+// and the listener is cleared when the last one is removed.
+using System;
+
+namespace Java.Interop
+{
+	public static class EventHelper
+	{
+		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			if (!(implementor?.Target is TImplementor impl)) {
+				impl = creator ();
+				implementor = new WeakReference (impl, true);
+				setListener (impl);
+			}
+			add (impl);
+		}
+
+		public static void RemoveEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor, bool> empty, Action<TInterface> unsetListener, Action<TImplementor> remove)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			if (!(implementor?.Target is TImplementor impl))
+				return;
+			remove (impl);
+			if (!empty (impl))
+				return;
+			unsetListener (impl);
+			implementor = null;
+		}
+	}
+}
