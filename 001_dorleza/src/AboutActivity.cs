@@ -6,21 +6,13 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;	
-using Android.Support.V4.Widget;
 using Android.Support.V4.App;	
 using Android.Support.V4.View;
 using ViewPagerIndicator;
-using Android.Graphics.Drawables;
 using Android.Graphics;
-using Android.Support.V13.App;
 using Android.Webkit;
 using Android.Util;	
-using Android.Support.V4.Util;
-using Android.Gms.Maps.Utils.Ui;
 using Android.Locations;	
-using Android.Support.V4.Content;
-using Android.Telephony;
-using Android.Support.V4.Graphics;	
 
 
 namespace dorleza

@@ -8,13 +8,12 @@ using Android.OS;
 using Android.Net;
 using Java.Lang;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Com.Nostra13.Universalimageloader.Core;
-using Com.Nostra13.Universalimageloader.Cache.Disc.Naming;
 using System.Linq;
 using Android.Preferences;
 using System.Collections.Generic;
 using Activity = Android.App.Activity;
-using IInterface = Android.OS.IInterface;
 using Android.Graphics;
 
 namespace dorleza
@@ -209,6 +208,67 @@ namespace dorleza
 			ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences (context);
 			return prefs.GetBoolean ("p_wifi", false);
 
+		}
+
+		//API
+		public static string url_api = "http://api.deals.example/";
+
+		/// <summary>
+		/// Asks the API for the user with this e-mail and password. The answer is a LoginResponse
+		/// in JSON; an empty string means the server could not be reached.
+		/// </summary>
+		public static async Task<string> LOGIN(string login, string password) {
+			HttpClient httpClient = new HttpClient ();
+			string url = url_api + "get/user/login.ashx?LOGIN=" + System.Uri.EscapeDataString (login ?? string.Empty)
+				+ "&PASSWORD=" + System.Uri.EscapeDataString (password ?? string.Empty);
+			try {
+				return await httpClient.GetStringAsync (url);
+			} catch (HttpRequestException) {
+				return string.Empty;
+			} catch (TaskCanceledException) {
+				return string.Empty;
+			}
+		}
+
+		/// <summary>
+		/// The form body posted to register.php: one field per RegisterData property, named as the
+		/// property, values URL-escaped.
+		/// </summary>
+		public static string CreateRequestString(RegisterData RD) {
+			var fields = new Dictionary<string, string> {
+				{ "NAME", RD.NAME }, { "FIRST_NAME", RD.FIRST_NAME }, { "EMAIL", RD.EMAIL }, { "PHONE", RD.PHONE },
+				{ "PASSWORD", RD.PASSWORD }, { "OS", RD.OS }, { "ANDROID_ID", RD.ANDROID_ID }, { "GENDER", RD.GENDER },
+				{ "BIRTHDAY", RD.BIRTHDAY }, { "FACEBOOK_ID", RD.FACEBOOK_ID }
+			};
+			return string.Join ("&", fields.Select (f => f.Key + "=" + System.Uri.EscapeDataString (f.Value ?? string.Empty)));
+		}
+
+		/// <summary>
+		/// Sends the user's position to the API. Nothing waits for the answer, so a failed request
+		/// is dropped.
+		/// </summary>
+		public static async Task INSERT_POSITION_TASK(Context context, double lat, double lng, string _SOURCE, string _ACCURACY) {
+			if (!IS_CONNECTED (context))
+				return;
+
+			string USER = string.Empty;
+			string ANONYMOUSE = string.Empty;
+			if (IS_LOGGED (context))
+				USER = App.USER_ID.ToString ();
+			else if (IS_ANONYMOUSE_USER (context))
+				ANONYMOUSE = App.ANONYMOUSE_USER_ID;
+
+			System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo ("en-US");
+			string url = url_api + "get/user/insert_position.ashx?LAT=" + lat.ToString (culture) + "&LNG=" + lng.ToString (culture)
+				+ "&SOURCE=" + System.Uri.EscapeDataString (_SOURCE ?? string.Empty) + "&ACCURACY=" + System.Uri.EscapeDataString (_ACCURACY ?? string.Empty)
+				+ "&USER_ID=" + USER + "&ANONYMOUSE_USER=" + System.Uri.EscapeDataString (ANONYMOUSE ?? string.Empty);
+
+			HttpClient httpClient = new HttpClient ();
+			try {
+				await httpClient.GetStringAsync (url);
+			} catch (HttpRequestException) {
+			} catch (TaskCanceledException) {
+			}
 		}
 
 		//PRIVATE DEF

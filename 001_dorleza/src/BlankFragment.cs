@@ -10,7 +10,6 @@ using Android.Widget;
 using Android.Support.V4.App;
 
 using Android.Graphics;
-using Android.Graphics.Drawables;
 
 namespace dorleza
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using Android.Content;
 using Android.App;
-using Android.Views.Animations;
 using Android.Widget;
 using System.Threading.Tasks;
 using Newtonsoft.Json;

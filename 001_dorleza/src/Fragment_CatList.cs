@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 
 using PullToRefresharp.Android.Views;
-using Square.Picasso;
 
 
 using Newtonsoft.Json;
@@ -19,9 +18,7 @@ using Com.Nostra13.Universalimageloader.Core.Display;
 using Java.IO;
 using Android.Graphics;
 using Android.Support.V4.App;
-using Android.Support.V13.App;
 using Android.Locations;
-using Java.Net;
 
 namespace dorleza
 {

@@ -3,7 +3,6 @@ using System.Net.Http;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using Android.Telephony;
 using Android.Views;
 using Android.Content;
 using Android.Runtime;
@@ -15,8 +14,6 @@ using Android.Graphics;
 using Android.Text;
 using Android.Provider;
 using Android.Util;
-using GoogleAnalytics.Core;
-using Xamarin.Facebook.AppEvents;
 using PullToRefresharp.Android.Views;
 using Android.Media;
 

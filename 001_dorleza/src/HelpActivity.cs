@@ -7,16 +7,13 @@ using Android.OS;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V4.View;
-using Android.Support.V13.App;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Text;
 using Android.Text.Method;
 using Android.Text.Style;
-using Android.Gms.Maps.Utils.Ui;
 
 namespace dorleza
 {

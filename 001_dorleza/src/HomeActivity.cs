@@ -18,7 +18,6 @@ using Android.Widget;
 using Android.Text;
 using Android.Graphics;
 
-using ImageLoader.Library;
 
 using Newtonsoft.Json;
 

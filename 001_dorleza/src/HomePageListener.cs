@@ -3,7 +3,6 @@ using Android.Support.V4.View;
 using Java.Lang;
 using Android.Content;
 using Android.OS;
-using GoogleAnalytics.Core;
 using Newtonsoft.Json.Linq;
 using Android.App;
 

@@ -6,15 +6,11 @@ using Android.Views;
 using Android.Widget;
 using Android.Webkit;
 using Android.OS;
-using Android.Database;
 using Android.Graphics;
 using System.Net.Http;
 using Com.Nostra13.Universalimageloader.Core;
-using Android.Graphics.Drawables;
 using Newtonsoft.Json;
-using GoogleAnalytics.Core;
 using Com.Nostra13.Universalimageloader.Core.Assist;
-using PullToRefresharp.Android.Adapters;
 
 namespace dorleza
 {

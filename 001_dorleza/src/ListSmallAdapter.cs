@@ -6,7 +6,6 @@ namespace dorleza
 	using Android.Widget;
 	using Com.Nostra13.Universalimageloader.Core;
 	using Android.Graphics;
-	using Android.Graphics.Drawables;
 
 	/// <summary>
 	/// List adapter for the partner places. The row count comes from App.PropertyList, but each

@@ -17,8 +17,6 @@ namespace dorleza
 	using System.Net.Http;
 	using System.Text;
 	using System.Collections.Generic;
-	using Android.Telephony;
-	using Android.Graphics.Drawables;
 	using Xamarin.Facebook;
 	using Xamarin.Facebook.Model;
 	using Newtonsoft.Json;
@@ -27,10 +25,8 @@ namespace dorleza
 	using Android.Text.Method;
 	
 	using Xamarin.Facebook.Model;
-	using Xamarin.Facebook.Widget;
 	using System.Threading.Tasks;
 	using Android.Net;
-	using Android.Telephony;
 	using Android.Preferences;
 	using Android.Text;
 	using Android.Text.Method;
@@ -38,7 +34,6 @@ namespace dorleza
 	using Android.Media;
 	using Xamarin.Facebook.Model;
 	using Collections = System.Collections.Generic;
-	using Android.Graphics.Drawables;
 	using Google.Analytics.Tracking;
 
 	/// <summary>

@@ -20,8 +20,6 @@ using Java.Util;
 using Java.Text;
 using System.Net.Sockets;
 using System.Xml.Linq;
-using Java.Net;
-using Android.Telephony;
 using Android.Support.V4.View;
 using Google.Analytics.Tracking;
 

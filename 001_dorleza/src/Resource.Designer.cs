@@ -2383,6 +2383,9 @@ namespace dorleza
 			// aapt resource value: 0x7f03004b
 			public const int activity_help = 2130903115;
 			
+			// aapt resource value: 0x7f03006d
+			public const int Activity_History = 2130903149;
+			
 			// aapt resource value: 0x7f030004
 			public const int Activity_Login = 2130903044;
 			

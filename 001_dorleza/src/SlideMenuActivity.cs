@@ -3,6 +3,7 @@ using SlidingMenuSharp.App;
 using Android.Support.V4.App;
 using Android.OS;
 using Android.Views;
+using Android.Content;
 
 namespace dorleza
 {
@@ -40,6 +41,39 @@ namespace dorleza
 			SlidingMenu.TouchModeAbove = SlidingMenuSharp.TouchMode.Fullscreen;
 
 			ActionBar.SetDisplayHomeAsUpEnabled(true);
+		}
+
+		/// <summary>
+		/// Sent by the log-out in the settings: every activity that registered for it finishes.
+		/// </summary>
+		public const string LOGOUT_ACTION = "pl.evsavan.dorleza.LOGOUT";
+
+		BaseActivityReceiver baseActivityReceiver;
+
+		public void registerBaseActivityReceiver ()
+		{
+			baseActivityReceiver = new BaseActivityReceiver (this);
+			RegisterReceiver (baseActivityReceiver, new IntentFilter (LOGOUT_ACTION));
+		}
+
+		public void unRegisterBaseActivityReceiver ()
+		{
+			UnregisterReceiver (baseActivityReceiver);
+		}
+
+		class BaseActivityReceiver : BroadcastReceiver
+		{
+			Android.App.Activity _activity;
+
+			public BaseActivityReceiver (Android.App.Activity activity)
+			{
+				_activity = activity;
+			}
+
+			public override void OnReceive (Context context, Intent intent)
+			{
+				_activity.Finish ();
+			}
 		}
 	}
 

@@ -2,6 +2,7 @@
 // handle table. A plain managed instance is its own Java object; a binding wrapper made through the
 // (IntPtr, JniHandleOwnership) constructor is the managed peer of the Java-side object behind it.
 using System;
+using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -64,6 +65,22 @@ namespace Java.Lang
 			return java == null || java == this ? base.ToString () : java.ToString ();
 		}
 
+		internal static Object From (object value)
+		{
+			switch (value) {
+			case null: return null;
+			case Object o: return o;
+			case string s: return s;
+			case bool b: return b;
+			case int i: return i;
+			case long l: return l;
+			case double d: return d;
+			case float f: return (double) f;
+			case string [] a: return a;
+			default: return new String (value.ToString ());
+			}
+		}
+
 		public static implicit operator Object (string value)
 		{
 			return value == null ? null : new String (value);
@@ -87,6 +104,11 @@ namespace Java.Lang
 		public static implicit operator Object (double value)
 		{
 			return new Double (value);
+		}
+
+		public static implicit operator Object (string [] value)
+		{
+			return value == null ? null : new StringArray (value);
 		}
 	}
 
@@ -131,11 +153,23 @@ namespace Java.Lang
 		}
 	}
 
-	public sealed class String : Value
+	public sealed class String : Value, ICharSequence
 	{
 		readonly string value;
 		public String (string value) { this.value = value; }
 		public override object Raw { get { return value; } }
+		public override string ToString () { return value; }
+		public char CharAt (int index) { return value [index]; }
+		public int Length () { return value.Length; }
+		public ICharSequence SubSequenceFormatted (int start, int end) { return new String (value.Substring (start, end - start)); }
+	}
+
+	internal sealed class StringArray : Value
+	{
+		readonly string [] value;
+		public StringArray (string [] value) { this.value = value; }
+		public override object Raw { get { return value; } }
+		public override string ToString () { return "[Ljava.lang.String;@" + RuntimeHelpers.GetHashCode (value).ToString ("x"); }
 	}
 
 	public sealed class Boolean : Value

@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using DeviceEngine;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+namespace Tests
+{
+	public class AppStartTests
+	{
+		[Fact]
+		public void FreshDeviceShowsTheSplashThenTheLoginScreen ()
+		{
+			var data = Path.Combine (Path.GetTempPath (), "dorleza-start-" + Guid.NewGuid ().ToString ("N"));
+			using (var phone = Phone.Boot (data, typeof (dorleza.App).Assembly)) {
+				Assert.StartsWith ("== SplashActivity", phone.Show ());
+				var login = phone.Command ("screen");
+				Assert.Contains ("== LoginActivity", login);
+				Assert.Contains ("editTextLogin EditText", login);
+				Assert.Contains ("editTextPassword EditText", login);
+				Assert.Contains ("buttonLogin Button \"Zaloguj\"", login);
+				Assert.Contains ("buttonFacebook Button", login);
+				Assert.Contains ("buttonRegister Button \"Zarejestruj\"", login);
+				var main = phone.Command ("start MainActivity");
+				Assert.Contains ("btLogIn Button", main);
+				Assert.Contains ("btAnonymous Button", main);
+			}
+			Directory.Delete (data, true);
+		}
+	}
+}
