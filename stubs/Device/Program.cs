@@ -1,6 +1,7 @@
 // The phone (stand-in for an Android device): boots the app on the device engine as Android does and
 // reads what a person does, one command a line, from standard input; prints the screen as it changes.
-//   dotnet run --project stubs/Device [-- --data DIR] [--fresh] [--proxy http://127.0.0.1:PORT]
+//   dotnet run --project stubs/Device [-- --data DIR] [--fresh] [--proxy http://127.0.0.1:PORT] [--server]
+// --server runs the server replacement (stubs/DealsServer) in this process and uses it as the proxy.
 using System;
 using System.IO;
 using System.Text;
@@ -14,13 +15,18 @@ static class Program
 		string data = Environment.GetEnvironmentVariable ("DEVICE_DATA") ?? Path.Combine (AppContext.BaseDirectory, "device-data");
 		string proxy = Environment.GetEnvironmentVariable ("DEVICE_PROXY");
 		bool fresh = false;
+		DealsServer.Server server = null;
 		for (int i = 0; i < args.Length; i++) {
 			switch (args [i]) {
 			case "--data": data = args [++i]; break;
 			case "--proxy": proxy = args [++i]; break;
 			case "--fresh": fresh = true; break;
+			case "--server":
+				server = new DealsServer.Server ();
+				proxy = "http://127.0.0.1:" + server.Start (0);
+				break;
 			default:
-				Console.Error.WriteLine ("usage: Device [--data DIR] [--fresh] [--proxy URL]");
+				Console.Error.WriteLine ("usage: Device [--data DIR] [--fresh] [--proxy URL] [--server]");
 				return 2;
 			}
 		}
@@ -39,6 +45,7 @@ static class Program
 				Console.Write (phone.Command (line));
 			}
 		}
+		server?.Stop ();
 		return 0;
 	}
 }

@@ -1,8 +1,8 @@
 // Stand-in for the Android device (engine): what a person does with the phone, one command a line
 // ("tap buttonLogin"). Each command acts on the settled phone's main looper, the phone settles again
 // (see Looper.Settle), and the result is the command's message, a crash report if the app crashed,
-// and the screen when it changed. More commands are added to Phone.Commands by name (the device
-// program adds those of the libraries' services).
+// and the screen when it changed. More commands are added to Phone.Commands by name (the
+// libraries' stand-ins add theirs when the phone loads them).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -88,7 +88,7 @@ namespace DeviceEngine
 			return lastScreen = Looper.Invoke (() => Screen.Print (this));
 		}
 
-		static string Word (ref string rest)
+		public static string Word (ref string rest)
 		{
 			rest = rest.TrimStart ();
 			int i = rest.IndexOf (' ');
@@ -97,7 +97,7 @@ namespace DeviceEngine
 			return w;
 		}
 
-		static long Number (string s)
+		public static long Number (string s)
 		{
 			return long.Parse (s.Trim (), CultureInfo.InvariantCulture);
 		}
@@ -110,7 +110,7 @@ namespace DeviceEngine
 		string commandError;
 
 		/// <summary>Runs a person's action on the main looper; what it throws crashes the app.</summary>
-		string Act<T> (T target, Action<T> action)
+		public string Act<T> (T target, Action<T> action)
 		{
 			Looper.Post (() => {
 				try {
@@ -123,7 +123,7 @@ namespace DeviceEngine
 		}
 
 		/// <summary>The view with this id that the user sees: in the top dialog if one is open, else on the top activity.</summary>
-		internal T Find<T> (string idName) where T : View
+		public T Find<T> (string idName) where T : View
 		{
 			return Looper.Invoke (() => {
 				int id = Res.Id ("Id", idName);

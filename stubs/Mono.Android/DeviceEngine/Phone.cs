@@ -84,7 +84,10 @@ namespace DeviceEngine
 			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = culture;
 			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = culture;
 			PendingIntent.Forget ();
-			var p = new Phone (dataDir, app ?? FindApp (), appDir);
+			app = app ?? FindApp ();
+			foreach (var name in app.GetReferencedAssemblies ())
+				System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor (Assembly.Load (name).ManifestModule.ModuleHandle);
+			var p = new Phone (dataDir, app, appDir);
 			Current = p;
 			Looper.Main = p.Looper;
 			p.proxy = proxy;
