@@ -138,6 +138,7 @@ namespace dorleza
 			editor.Commit ();
 			NAME = _NAME;
 			AVATAR = _AVATAR;
+			PTS = _PTS;
 			USER_ID = _USER_ID;
 		}
 

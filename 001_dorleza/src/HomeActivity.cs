@@ -905,7 +905,7 @@ namespace dorleza
         /// Type 1 retries promotions and type 2 retries the category list, both with the mode that
         /// failed. Other values give a dialog that only dismisses.
         /// </summary>
-        AlertDialog CustomHomeAlert(int type, string title, string content, string leftBtTitle, string rightBtTitle, DownloadModes mode)
+        AlertDialog CustomHomeAlert(int type, string title, string content, string rightBtTitle, string leftBtTitle, DownloadModes mode)
         {
             AlertDialog.Builder _builder = new AlertDialog.Builder(this);
             View dView = LayoutInflater.From(this).Inflate(Resource.Layout.ConnectionAlert, null);

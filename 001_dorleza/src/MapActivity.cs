@@ -23,7 +23,9 @@ namespace dorleza
 
 			LatLng place = new LatLng (Intent.GetDoubleExtra ("latitude", 0), Intent.GetDoubleExtra ("longitude", 0));
 
-			Map = new GoogleMap ();
+			MapView mapView = FindViewById<MapView> (Resource.Id.map);
+			mapView.OnCreate (bundle);
+			Map = mapView.Map;
 			Map.AddMarker (new MarkerOptions ()
 				.SetPosition (place)
 				.SetTitle (Intent.GetStringExtra ("title"))

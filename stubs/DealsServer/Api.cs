@@ -123,7 +123,8 @@ namespace DealsServer
 		// One offer per place: the place's row names its offer template; ID = row number from 1.
 		void Load (string file)
 		{
-			data = JObject.Parse (File.ReadAllText (file));
+			// Prices as written (29.00), as the API's decimal columns send them.
+			data = JObject.Load (new JsonTextReader (new StringReader (File.ReadAllText (file))) { FloatParseHandling = FloatParseHandling.Decimal });
 			Categories.AddRange (data ["CATEGORIES"].Values<string> ());
 			var templates = (JArray)data ["OFFERS"];
 			var places = (JArray)data ["PLACES"];

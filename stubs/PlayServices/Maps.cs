@@ -1,5 +1,6 @@
 // Stand-in for Google Play services maps (Android.Gms.Maps): a map that keeps its markers, camera
-// position and listeners; the device (or a test) clicks and drags its markers.
+// position and listeners, and the MapView that shows it in a layout; the device (or a test) clicks
+// and drags its markers.
 using System;
 using System.Collections.Generic;
 using Android.Gms.Maps.Model;
@@ -136,6 +137,33 @@ namespace Android.Gms.Maps
 		public static CameraUpdate ZoomTo (float zoom)
 		{
 			return new CameraUpdate (c => new CameraPosition (c.Target, zoom, c.Tilt, c.Bearing));
+		}
+	}
+
+	/// <summary>
+	/// The map as a view in a layout. Its GoogleMap is made when the activity forwards OnCreate;
+	/// the screen shows the camera and the markers.
+	/// </summary>
+	[Register ("com/google/android/gms/maps/MapView")]
+	public class MapView : Android.Widget.FrameLayout
+	{
+		public MapView (Android.Content.Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+		public GoogleMap Map { get; private set; }
+
+		public void OnCreate (Android.OS.Bundle savedInstanceState) { Map = new GoogleMap (); }
+
+		public override string ToString ()
+		{
+			if (Map == null)
+				return "(no map)";
+			var c = Map.CameraPosition;
+			var sb = new System.Text.StringBuilder ("camera " + c.Target + " zoom " + c.Zoom);
+			foreach (var m in Map.Markers)
+				sb.Append ("; marker ").Append (m).Append (m.Snippet == null ? "" : " (" + m.Snippet + ")");
+			return sb.ToString ();
 		}
 	}
 

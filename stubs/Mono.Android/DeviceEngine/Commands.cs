@@ -32,7 +32,7 @@ namespace DeviceEngine
 			["type"] = ("type <id> <text>", (p, a) => p.Type (Word (ref a), a)),
 			["enter"] = ("enter <id>  (the keyboard's action key)", (p, a) => p.Act (p.Find<TextView> (a.Trim ()), t => t.SendEditorAction (t.ImeOptions == 0 ? Android.Views.InputMethods.ImeAction.Done : t.ImeOptions))),
 			["back"] = ("back", (p, a) => p.Back ()),
-			["start"] = ("start <Activity> [key=value …]", (p, a) => p.Start (a)),
+			["start"] = ("start <Activity> [key=value …] [--ei|--el|--ed|--ez key value …]", (p, a) => p.Start (a)),
 			["wait"] = ("wait <ms>", (p, a) => { p.Looper.Settle (Number (a)); return null; }),
 			["item"] = ("item <list id> <position>", (p, a) => p.Item (Word (ref a), Number (a))),
 			["select"] = ("select <spinner id> <position>", (p, a) => p.Act (p.Find<Spinner> (Word (ref a)), s => s.SetSelection ((int) Number (a)))),
@@ -213,16 +213,29 @@ namespace DeviceEngine
 			string name = Word (ref args);
 			var type = Res.App.GetTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && t.Name.Equals (name, StringComparison.OrdinalIgnoreCase))
 				?? throw new CommandException ("the app has no activity " + name);
+			var extras = new List<Action<Intent>> ();
+			while (args.Length > 0) {
+				string kv = Word (ref args);
+				int eq = kv.IndexOf ('=');
+				if (eq > 0)
+					extras.Add (i => i.PutExtra (kv.Substring (0, eq), kv.Substring (eq + 1)));
+				else if (kv.Length == 4 && kv.StartsWith ("--e")) {
+					// typed extras as am gives them: --ei, --el, --ed, --ez <key> <value>
+					string key = Word (ref args), v = Word (ref args);
+					switch (kv [3]) {
+					case 'i': int n = (int) Number (v); extras.Add (i => i.PutExtra (key, n)); break;
+					case 'l': long l = Number (v); extras.Add (i => i.PutExtra (key, l)); break;
+					case 'd': double d = Double (v); extras.Add (i => i.PutExtra (key, d)); break;
+					case 'z': bool z = bool.Parse (v); extras.Add (i => i.PutExtra (key, z)); break;
+					default: throw new CommandException ("unknown extra type " + kv);
+					}
+				}
+			}
 			return Act (this, p => {
 				if (App == null)
 					StartProcess ();
 				var intent = new Intent (App, type).AddFlags (ActivityFlags.NewTask);
-				while (args.Length > 0) {
-					string kv = Word (ref args);
-					int eq = kv.IndexOf ('=');
-					if (eq > 0)
-						intent.PutExtra (kv.Substring (0, eq), kv.Substring (eq + 1));
-				}
+				extras.ForEach (e => e (intent));
 				Launch (intent);
 			});
 		}

@@ -4,7 +4,7 @@
 // message.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
+using System.Diagnostics.Tracing;
 using System.Globalization;
 using System.Threading;
 
@@ -29,12 +29,20 @@ namespace DeviceEngine
 			public override SynchronizationContext CreateCopy () { return this; }
 		}
 
-		sealed class Observer<T> : IObserver<T>
+		// HttpClient's own events: a request counts from the call that sends it (HttpClient writes
+		// RequestStart on the caller's thread, its diagnostic events only later on a worker).
+		sealed class HttpEvents : EventListener
 		{
-			public Action<T> Next;
-			public void OnNext (T value) { Next (value); }
-			public void OnError (Exception error) { }
-			public void OnCompleted () { }
+			protected override void OnEventSourceCreated (EventSource source)
+			{
+				if (source.Name == "System.Net.Http")
+					EnableEvents (source, EventLevel.Informational);
+			}
+
+			protected override void OnEventWritten (EventWrittenEventArgs e)
+			{
+				OnHttp (e.EventName);
+			}
 		}
 
 		/// <summary>How long an async method of the app may wait on something that is neither HTTP nor
@@ -67,19 +75,11 @@ namespace DeviceEngine
 
 		public event Action<Exception> Crashed;
 
-		static Looper ()
-		{
-			DiagnosticListener.AllListeners.Subscribe (new Observer<DiagnosticListener> {
-				Next = l => {
-					if (l.Name == "HttpHandlerDiagnosticListener")
-						l.Subscribe (new Observer<KeyValuePair<string, object>> { Next = OnHttp }, (n, a, b) => true);
-				}
-			});
-		}
+		static readonly HttpEvents httpEvents = new HttpEvents ();
 
-		static void OnHttp (KeyValuePair<string, object> e)
+		static void OnHttp (string name)
 		{
-			int d = e.Key.EndsWith ("HttpRequestOut.Start") ? 1 : e.Key.EndsWith ("HttpRequestOut.Stop") ? -1 : 0;
+			int d = name == "RequestStart" ? 1 : name == "RequestStop" ? -1 : 0;
 			if (d == 0)
 				return;
 			Interlocked.Add (ref http, d);

@@ -87,6 +87,7 @@ namespace DeviceEngine
 			app = app ?? FindApp ();
 			foreach (var name in app.GetReferencedAssemblies ())
 				System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor (Assembly.Load (name).ManifestModule.ModuleHandle);
+			NewProcess (app);
 			var p = new Phone (dataDir, app, appDir);
 			Current = p;
 			Looper.Main = p.Looper;
@@ -95,6 +96,25 @@ namespace DeviceEngine
 			p.Looper.Post (() => p.Launch (null));
 			p.Looper.Settle (0, false);
 			return p;
+		}
+
+		static readonly Dictionary<FieldInfo, object> firstStatics = new Dictionary<FieldInfo, object> ();
+
+		/// <summary>A new process: the static fields of the app and of the libraries it bundles (the
+		/// assemblies built on this host) get back the values they had when the phone first booted.</summary>
+		static void NewProcess (Assembly app)
+		{
+			string host = typeof (Phone).Assembly.GetName ().Name;
+			var bundled = app.GetReferencedAssemblies ().Select (Assembly.Load).Where (a => a.GetReferencedAssemblies ().Any (r => r.Name == host)).Prepend (app);
+			lock (firstStatics)
+				foreach (var f in bundled.SelectMany (a => a.GetTypes ()).Where (t => !t.ContainsGenericParameters)
+						.SelectMany (t => t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						.Where (f => !f.IsLiteral && !f.IsInitOnly)) {
+					if (firstStatics.TryGetValue (f, out object first))
+						f.SetValue (null, first);
+					else
+						firstStatics [f] = f.GetValue (null);
+				}
 		}
 
 		public void Dispose ()
@@ -128,6 +148,8 @@ namespace DeviceEngine
 		void ApplyProxy ()
 		{
 			HttpClient.DefaultProxy = network == Network.Off ? new WebProxy ("http://127.0.0.1:9") : proxy != null ? new WebProxy (proxy) : systemProxy;
+			// WebClient's requests take WebRequest's default proxy, which copies HttpClient's only once.
+			WebRequest.DefaultWebProxy = HttpClient.DefaultProxy;
 		}
 
 		public string AndroidId {
