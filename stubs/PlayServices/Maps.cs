@@ -60,7 +60,6 @@ namespace Android.Gms.Maps.Model
 
 	public static class BitmapDescriptorFactory
 	{
-		public static BitmapDescriptor DefaultMarker () { return new BitmapDescriptor ("default"); }
 		public static BitmapDescriptor FromText (string text) { return new BitmapDescriptor (text); }
 	}
 
@@ -87,7 +86,6 @@ namespace Android.Gms.Maps.Model
 
 		public void SetIcon (BitmapDescriptor icon) { Icon = icon; }
 		public void ShowInfoWindow () { IsInfoWindowShown = true; }
-		public void HideInfoWindow () { IsInfoWindowShown = false; }
 		public void Remove () { map.Remove (this); }
 
 		public override string ToString ()
@@ -229,20 +227,10 @@ namespace Android.Gms.Maps
 			markers.Remove (marker);
 		}
 
-		public void Clear ()
-		{
-			markers.Clear ();
-		}
-
 		public void MoveCamera (CameraUpdate update)
 		{
 			CameraPosition = update.Apply (CameraPosition);
 			cameraChange?.OnCameraChange (CameraPosition);
-		}
-
-		public void AnimateCamera (CameraUpdate update)
-		{
-			MoveCamera (update);
 		}
 
 		public void SetOnCameraChangeListener (IOnCameraChangeListener listener) { cameraChange = listener; }
