@@ -99,7 +99,6 @@ namespace DealsServer
 	{
 		public string GUID { get; set; }
 		public string OS { get; set; }
-		public DateTime DATE { get; set; } = DateTime.Now;
 	}
 
 	public partial class Server

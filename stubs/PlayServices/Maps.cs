@@ -81,10 +81,8 @@ namespace Android.Gms.Maps.Model
 		public string Title { get; set; }
 		public string Snippet { get; set; }
 		public BitmapDescriptor Icon { get; set; }
-		public bool Visible { get; set; } = true;
 		public bool IsInfoWindowShown { get; private set; }
 
-		public void SetIcon (BitmapDescriptor icon) { Icon = icon; }
 		public void ShowInfoWindow () { IsInfoWindowShown = true; }
 		public void Remove () { map.Remove (this); }
 
@@ -197,8 +195,6 @@ namespace Android.Gms.Maps
 
 		public interface IInfoWindowAdapter : IJavaObject
 		{
-			Android.Views.View GetInfoContents (Marker marker);
-			Android.Views.View GetInfoWindow (Marker marker);
 		}
 
 		readonly List<Marker> markers = new List<Marker> ();
@@ -206,7 +202,6 @@ namespace Android.Gms.Maps
 		IOnMarkerClickListener markerClick;
 		IOnInfoWindowClickListener infoWindowClick;
 		IOnMarkerDragListener markerDrag;
-		IInfoWindowAdapter infoWindowAdapter;
 
 		public CameraPosition CameraPosition { get; private set; } = new CameraPosition (new LatLng (0, 0), 2, 0, 0);
 
@@ -237,14 +232,12 @@ namespace Android.Gms.Maps
 		public void SetOnMarkerClickListener (IOnMarkerClickListener listener) { markerClick = listener; }
 		public void SetOnInfoWindowClickListener (IOnInfoWindowClickListener listener) { infoWindowClick = listener; }
 		public void SetOnMarkerDragListener (IOnMarkerDragListener listener) { markerDrag = listener; }
-		public void SetInfoWindowAdapter (IInfoWindowAdapter adapter) { infoWindowAdapter = adapter; }
 
 		/// <summary>A tap on a marker: the listener may consume it, else the info window opens.</summary>
 		public void ClickMarker (Marker marker)
 		{
 			if (markerClick != null && markerClick.OnMarkerClick (marker))
 				return;
-			infoWindowAdapter?.GetInfoWindow (marker);
 			marker.ShowInfoWindow ();
 		}
 

@@ -17,8 +17,7 @@ namespace Xamarin.Facebook
 		Opening,
 		Opened,
 		OpenedTokenUpdated,
-		ClosedLoginFailed,
-		Closed
+		ClosedLoginFailed
 	}
 
 	public class Session : Java.Lang.Object

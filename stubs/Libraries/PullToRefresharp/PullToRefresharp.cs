@@ -9,7 +9,6 @@ namespace PullToRefresharp.Android.Views
 	public enum PullToRefresharpRefreshState
 	{
 		PullToRefresh,
-		ReleaseToRefresh,
 		Refreshing
 	}
 

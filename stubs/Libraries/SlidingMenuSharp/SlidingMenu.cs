@@ -11,8 +11,7 @@ namespace SlidingMenuSharp
 	public enum TouchMode
 	{
 		Margin,
-		Fullscreen,
-		None
+		Fullscreen
 	}
 
 	public class SlidingMenu : FrameLayout

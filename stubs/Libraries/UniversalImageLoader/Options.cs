@@ -140,12 +140,8 @@ namespace Com.Nostra13.Universalimageloader.Core.Assist
 
 	public enum ImageScaleType
 	{
-		None,
-		NoneSafe,
 		InSamplePowerOf2,
-		InSampleInt,
-		Exactly,
-		ExactlyStretched
+		Exactly
 	}
 
 	public enum LoadedFrom

@@ -12,7 +12,6 @@ namespace ViewPagerIndicator
 	public interface PageIndicator : ViewPager.IOnPageChangeListener
 	{
 		void SetViewPager (ViewPager view);
-		void SetOnPageChangeListener (ViewPager.IOnPageChangeListener listener);
 	}
 
 	public class TabPageIndicator : HorizontalScrollView, PageIndicator
@@ -99,7 +98,6 @@ namespace ViewPagerIndicator
 	public class CirclePageIndicator : View, PageIndicator
 	{
 		ViewPager pager;
-		ViewPager.IOnPageChangeListener listener;
 
 		public CirclePageIndicator (Context context) : this (context, null)
 		{
@@ -123,25 +121,17 @@ namespace ViewPagerIndicator
 			CurrentPage = pager.CurrentItem;
 		}
 
-		public void SetOnPageChangeListener (ViewPager.IOnPageChangeListener listener)
-		{
-			this.listener = listener;
-		}
-
 		public void OnPageSelected (int position)
 		{
 			CurrentPage = position;
-			listener?.OnPageSelected (position);
 		}
 
 		public void OnPageScrolled (int position, float positionOffset, int positionOffsetPixels)
 		{
-			listener?.OnPageScrolled (position, positionOffset, positionOffsetPixels);
 		}
 
 		public void OnPageScrollStateChanged (int state)
 		{
-			listener?.OnPageScrollStateChanged (state);
 		}
 
 		public override string ToString ()

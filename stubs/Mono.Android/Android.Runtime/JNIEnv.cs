@@ -575,7 +575,6 @@ namespace Android.Runtime
 		public static void CallVoidMethod (IntPtr self, IntPtr id, params JValue [] args) { Virtual (self, id, args); }
 		public static bool CallBooleanMethod (IntPtr self, IntPtr id, params JValue [] args) { return (bool) Virtual (self, id, args); }
 		public static int CallIntMethod (IntPtr self, IntPtr id, params JValue [] args) { return Convert.ToInt32 (Virtual (self, id, args)); }
-		public static double CallDoubleMethod (IntPtr self, IntPtr id, params JValue [] args) { return Convert.ToDouble (Virtual (self, id, args)); }
 		public static IntPtr CallObjectMethod (IntPtr self, IntPtr id, params JValue [] args) { return ToHandle (Virtual (self, id, args)); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr self, IntPtr klass, IntPtr id, params JValue [] args) { Nonvirtual (self, klass, id, args); }
@@ -583,7 +582,6 @@ namespace Android.Runtime
 		public static int CallNonvirtualIntMethod (IntPtr self, IntPtr klass, IntPtr id, params JValue [] args) { return Convert.ToInt32 (Nonvirtual (self, klass, id, args)); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr self, IntPtr klass, IntPtr id, params JValue [] args) { return ToHandle (Nonvirtual (self, klass, id, args)); }
 
-		public static void CallStaticVoidMethod (IntPtr klass, IntPtr id, params JValue [] args) { Static (klass, id, args); }
 		public static bool CallStaticBooleanMethod (IntPtr klass, IntPtr id, params JValue [] args) { return (bool) Static (klass, id, args); }
 		public static double CallStaticDoubleMethod (IntPtr klass, IntPtr id, params JValue [] args) { return Convert.ToDouble (Static (klass, id, args)); }
 		public static IntPtr CallStaticObjectMethod (IntPtr klass, IntPtr id, params JValue [] args) { return ToHandle (Static (klass, id, args)); }

@@ -43,7 +43,6 @@ namespace Android.App
 		internal int requestCode = -1;
 		internal Result resultCode = Result.Canceled;
 		internal Intent resultData;
-		internal Bundle savedState;
 		internal Menu optionsMenu;
 		Window window;
 		ActionBar actionBar;
@@ -53,12 +52,7 @@ namespace Android.App
 		{
 		}
 
-		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		public Intent Intent { get; set; }
-		public Application Application { get; internal set; }
 		public bool IsFinishing { get { return finishing; } }
 		public ComponentName ComponentName { get { return new ComponentName (this, GetType ()); } }
 		public Window Window { get { return window ?? (window = new Window (this)); } }
@@ -134,11 +128,6 @@ namespace Android.App
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
 			Phone.Current.StartActivity (this, intent, requestCode);
-		}
-
-		public void StartActivityForResult (Type type, int requestCode)
-		{
-			StartActivityForResult (new Intent (this, type), requestCode);
 		}
 
 		public void SetResult (Result resultCode)
@@ -222,12 +211,6 @@ namespace Android.App
 		{
 		}
 
-		protected Service (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
-		public Application Application { get; internal set; }
-
 		public virtual void OnCreate () { }
 		public virtual StartCommandResult OnStartCommand (Intent intent, StartCommandFlags flags, int startId) { return StartCommandResult.Sticky; }
 		public virtual void OnDestroy () { }
@@ -241,7 +224,7 @@ namespace Android.App
 	public enum StartCommandResult { NotSticky = 2, Sticky = 1 }
 
 	[Flags]
-	public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
+	public enum StartCommandFlags { }
 
 	/// <summary>Handles each intent on a worker thread, one after another, then stops itself.</summary>
 	public abstract class IntentService : Service
@@ -250,15 +233,7 @@ namespace Android.App
 		Task last = Task.CompletedTask;
 		int open;
 
-		protected IntentService ()
-		{
-		}
-
 		protected IntentService (string name)
-		{
-		}
-
-		protected IntentService (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
@@ -289,7 +264,7 @@ namespace Android.App
 	}
 
 	/// <summary>A window over an activity: content view, title, message and buttons.</summary>
-	public class Dialog : Java.Lang.Object, IDialogInterface
+	public class Dialog : Java.Lang.Object
 	{
 		internal readonly Activity owner;
 		internal View content;
@@ -314,18 +289,12 @@ namespace Android.App
 			view.windowRoot = true;
 		}
 		public virtual void SetTitle (int titleId) { title = Context.GetString (titleId); }
-		public virtual void SetTitle (string title) { this.title = title; }
 		public void SetCancelable (bool flag) { cancelable = flag; }
 		public void SetCanceledOnTouchOutside (bool cancel) { }
 
 		public View FindViewById (int id)
 		{
 			return content?.FindViewById (id);
-		}
-
-		public T FindViewById<T> (int id) where T : View
-		{
-			return (T) FindViewById (id);
 		}
 
 		public virtual void Show ()
@@ -395,7 +364,6 @@ namespace Android.App
 			Dismiss ();
 		}
 
-		public void SetView (View view) { SetContentView (view); }
 		public void SetIconAttribute (int attrId) { }
 		public void SetButton (string text, EventHandler<DialogClickEventArgs> handler) { SetButton (0, text, handler); }
 		public void SetButton2 (string text, EventHandler<DialogClickEventArgs> handler) { SetButton (1, text, handler); }
@@ -415,19 +383,10 @@ namespace Android.App
 				dialog = new AlertDialog (context);
 			}
 
-			public Builder SetTitle (string title) { dialog.title = title; return this; }
-			public Builder SetTitle (int titleId) { dialog.SetTitle (titleId); return this; }
 			public Builder SetView (View view) { dialog.SetContentView (view); return this; }
-			public Builder SetCancelable (bool cancelable) { dialog.cancelable = cancelable; return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton (0, text, handler); return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton (1, text, handler); return this; }
 			public AlertDialog Create () { return dialog; }
-
-			public AlertDialog Show ()
-			{
-				dialog.Show ();
-				return dialog;
-			}
 		}
 	}
 
@@ -446,7 +405,7 @@ namespace Android.App
 	}
 
 	[Flags]
-	public enum NotificationFlags { ShowLights = 1, OngoingEvent = 2, Insistent = 4, OnlyAlertOnce = 8, AutoCancel = 16, NoClear = 32 }
+	public enum NotificationFlags { AutoCancel = 16 }
 
 	public class Notification : Java.Lang.Object
 	{
@@ -512,7 +471,7 @@ namespace Android.App
 
 	public sealed class PendingIntent : Java.Lang.Object
 	{
-		internal enum Kind { Activity, Broadcast, Service }
+		internal enum Kind { Activity, Broadcast }
 
 		static readonly List<PendingIntent> live = new List<PendingIntent> ();
 		internal Kind kind;
@@ -527,7 +486,6 @@ namespace Android.App
 
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (Kind.Activity, context, requestCode, intent, flags); }
 		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (Kind.Broadcast, context, requestCode, intent, flags); }
-		public static PendingIntent GetService (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (Kind.Service, context, requestCode, intent, flags); }
 
 		static PendingIntent Get (Kind kind, Context context, int request, Intent intent, PendingIntentFlags flags)
 		{
@@ -570,12 +528,11 @@ namespace Android.App
 			switch (kind) {
 			case Kind.Activity: context.StartActivity (i); break;
 			case Kind.Broadcast: context.SendBroadcast (i); break;
-			default: context.StartService (i); break;
 			}
 		}
 	}
 
-	public enum AlarmType { RtcWakeup = 0, Rtc = 1, ElapsedRealtimeWakeup = 2, ElapsedRealtime = 3 }
+	public enum AlarmType { ElapsedRealtimeWakeup = 2 }
 
 	/// <summary>Keeps the alarms set (the device lists them); they fire when the device says so.</summary>
 	public class AlarmManager : Java.Lang.Object
@@ -586,7 +543,6 @@ namespace Android.App
 		{
 		}
 
-		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation) { Add (type, triggerAtMillis, 0, operation); }
 		public void SetRepeating (AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) { Add (type, triggerAtMillis, intervalMillis, operation); }
 
 		void Add (AlarmType type, long at, long interval, PendingIntent op)
@@ -595,12 +551,6 @@ namespace Android.App
 				alarms.RemoveAll (a => a.op == op);
 				alarms.Add ((type, at, interval, op));
 			}
-		}
-
-		public void Cancel (PendingIntent operation)
-		{
-			lock (alarms)
-				alarms.RemoveAll (a => a.op == operation);
 		}
 	}
 

@@ -14,12 +14,12 @@ using DeviceEngine;
 
 namespace Android.Content
 {
-	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768 }
+	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
 	public enum ActivityFlags
 	{
-		NoHistory = 0x40000000, SingleTop = 0x20000000, NewTask = 0x10000000, ClearTop = 0x04000000,
+		NewTask = 0x10000000, ClearTop = 0x04000000,
 		ReorderToFront = 0x00020000, ClearTask = 0x00008000
 	}
 
@@ -100,11 +100,6 @@ namespace Android.Content
 	/// <summary>A context that hands its work to a base context, as Activity, Service and Application do.</summary>
 	public class ContextWrapper : Context
 	{
-		public ContextWrapper (Context @base)
-		{
-			BaseContext = @base;
-		}
-
 		protected ContextWrapper ()
 		{
 		}
@@ -159,10 +154,6 @@ namespace Android.Content
 
 		Bundle extras;
 		readonly List<string> categories = new List<string> ();
-
-		public Intent ()
-		{
-		}
 
 		public Intent (string action)
 		{
@@ -260,10 +251,6 @@ namespace Android.Content
 	{
 		readonly List<string> actions = new List<string> ();
 
-		public IntentFilter ()
-		{
-		}
-
 		public IntentFilter (string action)
 		{
 			actions.Add (action);
@@ -281,17 +268,7 @@ namespace Android.Content
 		{
 		}
 
-		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		public abstract void OnReceive (Context context, Intent intent);
-	}
-
-	public interface IDialogInterface : IJavaObject
-	{
-		void Cancel ();
-		void Dismiss ();
 	}
 
 	public class DialogClickEventArgs : EventArgs
@@ -415,20 +392,19 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+	public enum LaunchMode { SingleTask = 2 }
+	public enum ScreenOrientation { Portrait = 1 }
 
 	[Flags]
-	public enum ConfigChanges { Orientation = 128, KeyboardHidden = 32, ScreenSize = 1024 }
+	public enum ConfigChanges { Orientation = 128 }
 
 	[Flags]
-	public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+	public enum PackageInfoFlags { }
 
 	public class PackageInfo : Java.Lang.Object
 	{
 		public string PackageName { get; internal set; }
 		public string VersionName { get; internal set; }
-		public int VersionCode { get; internal set; }
 	}
 
 	public class PackageManager : Java.Lang.Object

@@ -11,10 +11,10 @@ using Android.Runtime;
 
 namespace Android.Graphics
 {
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+	public enum TypefaceStyle { Normal = 0 }
 
 	[Flags]
-	public enum PaintFlags { AntiAlias = 1, UnderlineText = 8, StrikeThruText = 16, FakeBoldText = 32 }
+	public enum PaintFlags { StrikeThruText = 16 }
 
 	public class Typeface : Java.Lang.Object
 	{
@@ -124,7 +124,7 @@ namespace Android.Graphics
 
 namespace Android.Text
 {
-	public enum SpanTypes { InclusiveExclusive = 17, InclusiveInclusive = 18, ExclusiveExclusive = 33, ExclusiveInclusive = 34 }
+	public enum SpanTypes { ExclusiveExclusive = 33 }
 
 	public class TextPaint : Android.Graphics.Paint
 	{
@@ -152,8 +152,6 @@ namespace Android.Text
 
 	public interface ISpannable : ISpanned
 	{
-		void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags);
-		void RemoveSpan (Java.Lang.Object what);
 	}
 
 	/// <summary>Text with spans (objects over a range of it).</summary>
@@ -165,13 +163,6 @@ namespace Android.Text
 		public SpannableString (string source)
 		{
 			text = source ?? "";
-		}
-
-		public SpannableString (Java.Lang.ICharSequence source)
-		{
-			text = source?.ToString () ?? "";
-			if (source is SpannableString s)
-				spans.AddRange (s.spans);
 		}
 
 		public char CharAt (int index) { return text [index]; }

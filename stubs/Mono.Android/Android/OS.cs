@@ -52,15 +52,10 @@ namespace Android.OS
 
 	}
 
-	public interface IBinder : IJavaObject
-	{
-	}
-
 	public sealed class MessageQueue
 	{
 		public interface IIdleHandler : IJavaObject
 		{
-			bool QueueIdle ();
 		}
 	}
 
@@ -127,39 +122,6 @@ namespace Android.OS
 		}
 	}
 
-	public abstract class AsyncTask<TParams, TProgress, TResult> : AsyncTask
-	{
-		protected AsyncTask ()
-		{
-		}
-
-		protected abstract TResult RunInBackground (params TParams [] @params);
-
-		protected override Java.Lang.Object DoInBackground (params Java.Lang.Object [] native_parms)
-		{
-			throw new NotSupportedException ();
-		}
-
-		protected virtual void OnPostExecute (TResult result)
-		{
-		}
-
-		protected virtual void OnProgressUpdate (params TProgress [] values)
-		{
-		}
-
-		protected void PublishProgress (params TProgress [] values)
-		{
-			DeviceEngine.Looper.Main.Post (() => OnProgressUpdate (values));
-		}
-
-		public AsyncTask<TParams, TProgress, TResult> Execute (params TParams [] @params)
-		{
-			Run (() => OnPreExecute (), () => RunInBackground (@params), r => OnPostExecute (r));
-			return this;
-		}
-	}
-
 	/// <summary>Keyed values; Get gives them as Java objects, as Xamarin does.</summary>
 	public class Bundle : Java.Lang.Object
 	{
@@ -198,11 +160,8 @@ namespace Android.OS
 		public void PutBoolean (string key, bool value) { map [key] = value; }
 		public void PutStringArray (string key, string [] value) { map [key] = value; }
 		public string GetString (string key) { return Read<string> (key, null); }
-		public string GetString (string key, string def) { return Read (key, def); }
-		public int GetInt (string key, int def = 0) { return Read (key, def); }
 		public long GetLong (string key, long def = 0) { return Read (key, def); }
 		public double GetDouble (string key, double def = 0) { return Read (key, def); }
-		public bool GetBoolean (string key, bool def = false) { return Read (key, def); }
 		public string [] GetStringArray (string key) { return Read<string []> (key, null); }
 
 		public override string ToString ()
@@ -219,10 +178,6 @@ namespace Android.Animation
 {
 	public abstract class AnimatorListenerAdapter : Java.Lang.Object
 	{
-		protected AnimatorListenerAdapter ()
-		{
-		}
-
 		protected AnimatorListenerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
@@ -232,7 +187,6 @@ namespace Android.Animation
 	{
 		public interface IAnimatorUpdateListener : IJavaObject
 		{
-			void OnAnimationUpdate (ValueAnimator animation);
 		}
 	}
 }

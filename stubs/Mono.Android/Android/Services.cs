@@ -55,13 +55,6 @@ namespace Android.Content.Res
 		{
 			return File.Exists (Path.Combine (root, path));
 		}
-
-		public Stream Open (string fileName)
-		{
-			if (!Exists (fileName))
-				throw new Java.Lang.Exception (fileName);
-			return File.OpenRead (Path.Combine (root, fileName));
-		}
 	}
 }
 
@@ -134,15 +127,12 @@ namespace Android.Net
 
 namespace Android.Locations
 {
-	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
-	public enum Accuracy { NoRequirement = 0, Fine = 1, Coarse = 2 }
+	public enum Availability { }
+	public enum Accuracy { NoRequirement = 0, Fine = 1 }
 
 	public interface ILocationListener : IJavaObject
 	{
 		void OnLocationChanged (Location location);
-		void OnProviderDisabled (string provider);
-		void OnProviderEnabled (string provider);
-		void OnStatusChanged (string provider, Availability status, Bundle extras);
 	}
 
 	public class Criteria : Java.Lang.Object
@@ -366,7 +356,7 @@ namespace Android.Webkit
 
 namespace Android.Media
 {
-	public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4 }
+	public enum RingtoneType { Notification = 2 }
 
 	public static class RingtoneManager
 	{

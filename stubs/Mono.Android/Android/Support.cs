@@ -77,7 +77,7 @@ namespace Android.Support.V4.App
 		internal const int Initializing = 0, Created = 1, ActivityCreated = 2, Started = 3, Resumed = 4;
 
 		internal int state, containerId;
-		internal bool removed, detached;
+		internal bool detached;
 		internal ViewGroup container;
 
 		public Fragment ()
@@ -85,18 +85,11 @@ namespace Android.Support.V4.App
 		}
 
 		public FragmentActivity Activity { get; internal set; }
-		public FragmentManager FragmentManager { get; internal set; }
 		public Android.Views.View View { get; internal set; }
 		public string Tag { get; internal set; }
-		public int Id { get { return containerId; } }
 
 		public Resources Resources {
 			get { return (Activity ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " not attached to Activity")).Resources; }
-		}
-
-		public string GetString (int resId)
-		{
-			return Resources.GetString (resId);
 		}
 
 		public void StartActivity (Intent intent)
@@ -186,8 +179,7 @@ namespace Android.Support.V4.App
 				throw new Java.Lang.IllegalStateException ("Can't change tag of fragment " + f);
 			f.Tag = tag ?? f.Tag;
 			f.containerId = containerId;
-			f.FragmentManager = this;
-			f.removed = f.detached = false;
+			f.detached = false;
 			if (!active.Contains (f))
 				active.Add (f);
 			if (!added.Contains (f))
@@ -198,7 +190,6 @@ namespace Android.Support.V4.App
 		internal void Remove (Fragment f)
 		{
 			added.Remove (f);
-			f.removed = true;
 			Move (f, Fragment.Initializing);
 			active.Remove (f);
 		}
@@ -238,7 +229,6 @@ namespace Android.Support.V4.App
 				switch (f.state) {
 				case Fragment.Initializing:
 					f.Activity = activity;
-					f.FragmentManager = this;
 					f.OnAttach (activity);
 					f.OnCreate (null);
 					break;
@@ -305,12 +295,9 @@ namespace Android.Support.V4.App
 			return this;
 		}
 
-		public FragmentTransaction Add (int containerViewId, Fragment fragment) { return Add (containerViewId, fragment, null); }
 		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) { return Op (() => fm.Add (containerViewId, fragment, tag)); }
-		public FragmentTransaction Add (Fragment fragment, string tag) { return Add (0, fragment, tag); }
 		public FragmentTransaction Replace (int containerViewId, Fragment fragment) { return Replace (containerViewId, fragment, null); }
 		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag) { return Op (() => fm.Replace (containerViewId, fragment, tag)); }
-		public FragmentTransaction Remove (Fragment fragment) { return Op (() => fm.Remove (fragment)); }
 		public FragmentTransaction Attach (Fragment fragment) { return Op (() => fm.Attach (fragment)); }
 		public FragmentTransaction Detach (Fragment fragment) { return Op (() => fm.Detach (fragment)); }
 
@@ -399,8 +386,6 @@ namespace Android.Support.V4.View
 {
 	public abstract class PagerAdapter : Java.Lang.Object
 	{
-		internal event Action Changed;
-
 		public abstract int Count { get; }
 		public abstract bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object);
 
@@ -418,11 +403,6 @@ namespace Android.Support.V4.View
 		public virtual void FinishUpdate (ViewGroup container) { }
 		public virtual void SetPrimaryItem (ViewGroup container, int position, Java.Lang.Object @object) { }
 		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) { return null; }
-
-		public void NotifyDataSetChanged ()
-		{
-			Changed?.Invoke ();
-		}
 	}
 
 	/// <summary>Pages within OffscreenPageLimit of the current one exist; a page change calls the
@@ -448,7 +428,6 @@ namespace Android.Support.V4.View
 			get { return adapter; }
 			set {
 				if (adapter != null) {
-					adapter.Changed -= Changed;
 					adapter.StartUpdate (this);
 					foreach (var kv in items)
 						adapter.DestroyItem (this, kv.Key, kv.Value);
@@ -457,8 +436,6 @@ namespace Android.Support.V4.View
 				}
 				adapter = value;
 				current = 0;
-				if (adapter != null)
-					adapter.Changed += Changed;
 				Changed ();
 			}
 		}

@@ -15,12 +15,12 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, CenterHorizontal = 1, Left = 3, Right = 5, CenterVertical = 16, Center = 17, Top = 48, Bottom = 80 }
+	public enum GravityFlags { CenterHorizontal = 1, Right = 5, CenterVertical = 16 }
 
 	[Flags]
-	public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, AdjustResize = 16, AdjustPan = 32 }
+	public enum SoftInput { StateHidden = 2 }
 
-	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+	public enum MotionEventActions { Down = 0, Up = 1 }
 
 	public class View : Java.Lang.Object
 	{
@@ -123,18 +123,6 @@ namespace Android.Views
 			Phone.Current?.RequestLayout ();
 		}
 
-		public bool Post (Action action)
-		{
-			DeviceEngine.Looper.Main.Post (action);
-			return true;
-		}
-
-		public bool PostDelayed (Action action, long delayMillis)
-		{
-			DeviceEngine.Looper.Main.Post (action, delayMillis);
-			return true;
-		}
-
 		/// <summary>The layout pass (on the main looper) of a view that is not gone.</summary>
 		internal virtual void Layout ()
 		{
@@ -153,10 +141,6 @@ namespace Android.Views
 		{
 		}
 
-		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		public int ChildCount { get { return children.Count; } }
 
 		public View GetChildAt (int index)
@@ -166,12 +150,6 @@ namespace Android.Views
 
 		public virtual void AddView (View child)
 		{
-			AddView (child, -1);
-		}
-
-		public virtual void AddView (View child, ViewGroup.LayoutParams layoutParams)
-		{
-			child.LayoutParameters = layoutParams;
 			AddView (child, -1);
 		}
 
@@ -215,7 +193,7 @@ namespace Android.Views
 
 		public class LayoutParams : Java.Lang.Object
 		{
-			public const int MatchParent = -1, FillParent = -1, WrapContent = -2;
+			public const int MatchParent = -1, WrapContent = -2;
 
 			public LayoutParams (int width, int height)
 			{
@@ -298,20 +276,13 @@ namespace Android.Views
 	public interface IMenu : IJavaObject
 	{
 		IMenuItem Add (int groupId, int itemId, int order, string title);
-		void Clear ();
 		IMenuItem FindItem (int id);
-		IMenuItem GetItem (int index);
-		int Size ();
 	}
 
 	public interface IMenuItem : IJavaObject
 	{
 		int ItemId { get; }
-		bool IsVisible { get; }
-		Java.Lang.ICharSequence TitleFormatted { get; }
 		IMenuItem SetVisible (bool visible);
-		IMenuItem SetTitle (string title);
-		IMenuItem SetIcon (int iconRes);
 	}
 
 	internal sealed class Menu : Java.Lang.Object, IMenu
@@ -325,10 +296,7 @@ namespace Android.Views
 			return item;
 		}
 
-		public void Clear () { items.Clear (); }
 		public IMenuItem FindItem (int id) { return items.Find (i => i.ItemId == id); }
-		public IMenuItem GetItem (int index) { return items [index]; }
-		public int Size () { return items.Count; }
 	}
 
 	internal sealed class MenuItem : Java.Lang.Object, IMenuItem
@@ -336,10 +304,7 @@ namespace Android.Views
 		public int ItemId { get; set; }
 		public string Title;
 		public bool IsVisible { get; private set; } = true;
-		public Java.Lang.ICharSequence TitleFormatted { get { return new Java.Lang.String (Title); } }
 		public IMenuItem SetVisible (bool visible) { IsVisible = visible; return this; }
-		public IMenuItem SetTitle (string title) { Title = title; return this; }
-		public IMenuItem SetIcon (int iconRes) { return this; }
 		public override string ToString () { return Title; }
 	}
 
@@ -378,38 +343,26 @@ namespace Android.Views
 
 namespace Android.Views.InputMethods
 {
-	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6 }
+	public enum ImeAction { Done = 6 }
 }
 
 namespace Android.Util
 {
 	public interface IAttributeSet : IJavaObject
 	{
-		int AttributeCount { get; }
-		string GetAttributeName (int index);
-		string GetAttributeValue (int index);
-		string GetAttributeValue (string namespaceURI, string name);
 	}
 
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		public int WidthPixels { get; set; } = 1080;
-		public int HeightPixels { get; set; } = 1920;
 		public float Density { get; set; } = 3;
 	}
 
-	/// <summary>The log (logcat): kept by the phone, not printed on its screen.</summary>
+	/// <summary>The log (logcat): not printed on the phone's screen.</summary>
 	public static class Log
 	{
-		static int Write (string level, string tag, string msg)
-		{
-			Phone.Current?.Log (level + "/" + tag + ": " + msg);
-			return 0;
-		}
-
-		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
-		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
-		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
+		public static int Debug (string tag, string msg) { return 0; }
+		public static int Info (string tag, string msg) { return 0; }
 	}
 }
 

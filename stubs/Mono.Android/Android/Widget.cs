@@ -16,8 +16,8 @@ using DeviceEngine;
 
 namespace Android.Widget
 {
-	public enum ToastLength { Short = 0, Long = 1 }
-	public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
+	public enum ToastLength { Short = 0 }
+	public enum ScrollState { Idle = 0, TouchScroll = 1 }
 
 	public class TextView : View
 	{
@@ -217,23 +217,8 @@ namespace Android.Widget
 		}
 	}
 
-	public class RelativeLayout : ViewGroup
-	{
-		public RelativeLayout (Context context) : base (context)
-		{
-		}
-
-		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-		}
-	}
-
 	public class HorizontalScrollView : FrameLayout
 	{
-		public HorizontalScrollView (Context context) : base (context)
-		{
-		}
-
 		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
@@ -242,7 +227,6 @@ namespace Android.Widget
 	public interface IAdapter : IJavaObject
 	{
 		int Count { get; }
-		Java.Lang.Object GetItem (int position);
 		long GetItemId (int position);
 		View GetView (int position, View convertView, ViewGroup parent);
 	}
@@ -260,10 +244,6 @@ namespace Android.Widget
 		internal event Action Changed;
 
 		protected BaseAdapter ()
-		{
-		}
-
-		protected BaseAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
@@ -525,16 +505,6 @@ namespace Android.Widget
 		public static Toast MakeText (Context context, string text, ToastLength duration)
 		{
 			return new Toast (context) { text = text, Duration = duration };
-		}
-
-		public static Toast MakeText (Context context, int resId, ToastLength duration)
-		{
-			return MakeText (context, context.GetString (resId), duration);
-		}
-
-		public void SetText (string s)
-		{
-			text = s;
 		}
 
 		public void SetGravity (GravityFlags gravity, int xOffset, int yOffset)

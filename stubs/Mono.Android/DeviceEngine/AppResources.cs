@@ -44,7 +44,7 @@ namespace DeviceEngine
 				}
 			var manifest = XDocument.Load (Path.Combine (dir, "Properties", "AndroidManifest.xml")).Root;
 			Package = (string) manifest.Attribute ("package");
-			var info = new PackageInfo { PackageName = Package, VersionName = (string) manifest.Attribute (A + "versionName"), VersionCode = (int?) manifest.Attribute (A + "versionCode") ?? 1 };
+			var info = new PackageInfo { PackageName = Package, VersionName = (string) manifest.Attribute (A + "versionName") };
 			PackageManager = new PackageManager (info);
 			Label = Resolve ((string) manifest.Element ("application")?.Attribute (A + "label"));
 			Resources = new Resources (this);
@@ -165,7 +165,7 @@ namespace DeviceEngine
 			var type = ViewType (e.Name.LocalName);
 			if (type == null)
 				throw new InflateException ("Binary XML file line #" + ((System.Xml.IXmlLineInfo) e).LineNumber + ": Error inflating class " + e.Name.LocalName);
-			var attrs = new AttributeSet (e);
+			var attrs = new AttributeSet ();
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			View view;
 			try {
@@ -217,21 +217,6 @@ namespace DeviceEngine
 
 		sealed class AttributeSet : Java.Lang.Object, IAttributeSet
 		{
-			readonly List<XAttribute> attrs;
-
-			public AttributeSet (XElement e)
-			{
-				attrs = e.Attributes ().Where (a => !a.IsNamespaceDeclaration).ToList ();
-			}
-
-			public int AttributeCount { get { return attrs.Count; } }
-			public string GetAttributeName (int index) { return attrs [index].Name.LocalName; }
-			public string GetAttributeValue (int index) { return attrs [index].Value; }
-
-			public string GetAttributeValue (string namespaceURI, string name)
-			{
-				return (string) attrs.FirstOrDefault (a => a.Name.LocalName == name && (namespaceURI == null || a.Name.NamespaceName == namespaceURI));
-			}
 		}
 	}
 }

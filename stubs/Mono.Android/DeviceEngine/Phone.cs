@@ -32,7 +32,7 @@ namespace DeviceEngine
 		internal readonly List<(BroadcastReceiver, IntentFilter)> Receivers = new List<(BroadcastReceiver, IntentFilter)> ();
 		readonly Dictionary<Type, Service> services = new Dictionary<Type, Service> ();
 		readonly Dictionary<string, SharedPreferences> prefs = new Dictionary<string, SharedPreferences> ();
-		readonly List<string> shown = new List<string> (), log = new List<string> ();
+		readonly List<string> shown = new List<string> ();
 		readonly NotificationManager notifications = new NotificationManager ();
 		readonly AlarmManager alarms = new AlarmManager ();
 		readonly Android.Net.ConnectivityManager connectivity = new Android.Net.ConnectivityManager ();
@@ -134,15 +134,6 @@ namespace DeviceEngine
 			}
 		}
 
-		/// <summary>The proxy through which the phone reaches the internet (the server replacement).</summary>
-		public Uri Proxy {
-			get { return proxy; }
-			set {
-				proxy = value;
-				ApplyProxy ();
-			}
-		}
-
 		static readonly IWebProxy systemProxy = HttpClient.DefaultProxy;
 
 		void ApplyProxy ()
@@ -189,15 +180,6 @@ namespace DeviceEngine
 				foreach (var (provider, listener) in LocationListeners.ToList ())
 					Looper.Post (() => listener.OnLocationChanged (new Location (provider) { Latitude = latitude, Longitude = longitude, Accuracy = accuracy }));
 		}
-
-		internal void Log (string line)
-		{
-			lock (log)
-				log.Add (line);
-		}
-
-		/// <summary>The app's log lines (Android.Util.Log) so far.</summary>
-		public IReadOnlyList<string> LogLines { get { lock (log) return log.ToList (); } }
 
 		internal void ShowToast (string text)
 		{
@@ -293,7 +275,6 @@ namespace DeviceEngine
 			Pause (top);
 			var act = (Activity) Activator.CreateInstance (type);
 			act.Intent = intent;
-			act.Application = App;
 			act.Attach (new ContextImpl ());
 			act.caller = caller;
 			act.requestCode = requestCode;
@@ -337,7 +318,6 @@ namespace DeviceEngine
 			if (save && !a.finishing) {
 				var b = new Bundle ();
 				a.OnSaveInstanceState (b);
-				a.savedState = b;
 			}
 			a.state = Activity.State.Stopped;
 			a.OnStop ();
@@ -412,7 +392,6 @@ namespace DeviceEngine
 			Looper.Post (() => {
 				if (!services.TryGetValue (type, out var s)) {
 					s = (Service) Activator.CreateInstance (type);
-					s.Application = App;
 					s.Attach (new ContextImpl ());
 					services [type] = s;
 					s.OnCreate ();
@@ -504,7 +483,6 @@ namespace DeviceEngine
 		{
 			Crash = e;
 			crashReport = "FATAL EXCEPTION: main\n" + Short (e) + "*** " + Res.Label + " has stopped";
-			Log ("E/AndroidRuntime: " + e);
 			stack.Clear ();
 			Dialogs.Clear ();
 			Popup = null;

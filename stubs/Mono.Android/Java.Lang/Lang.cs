@@ -15,13 +15,11 @@ namespace Java.Lang
 
 	public class Throwable : System.Exception
 	{
-		public Throwable () { }
 		public Throwable (string message, System.Exception cause = null) : base (message, cause) { }
 	}
 
 	public class Exception : Throwable
 	{
-		public Exception () { }
 		public Exception (string message, System.Exception cause = null) : base (message, cause) { }
 	}
 
@@ -94,11 +92,6 @@ namespace Java.Text
 			var n = culture.NumberFormat;
 			string digits = Math.Abs (value).ToString ("#,##0." + new string ('0', n.CurrencyDecimalDigits), n);
 			return (value < 0 ? "-" : "") + digits + " " + n.CurrencySymbol;
-		}
-
-		public string Format (long value)
-		{
-			return Format ((double) value);
 		}
 	}
 }
