@@ -22,9 +22,14 @@ namespace Tests
 				Assert.Contains ("buttonLogin Button \"Zaloguj\"", login);
 				Assert.Contains ("buttonFacebook Button", login);
 				Assert.Contains ("buttonRegister Button \"Zarejestruj\"", login);
+				// the finished splash no longer listens for a location
+				dorleza.App.LAST_USER_LOCATION = null;
+				phone.Command ("location 52.2297 21.0122");
+				Assert.Null (dorleza.App.LAST_USER_LOCATION);
 				var main = phone.Command ("start MainActivity");
 				Assert.Contains ("btLogIn Button", main);
 				Assert.Contains ("btAnonymous Button", main);
+				Assert.Equal (30, Google.Analytics.Tracking.GAServiceManager.Instance.DispatchPeriod);
 			}
 			Directory.Delete (data, true);
 		}

@@ -118,5 +118,19 @@ namespace Tests
 				Assert.Contains ("list ListView 15 rows", s.Do ("net wifi", "dialog Ponów"));
 			}
 		}
+
+		[Fact]
+		public void AFailedDownloadShowsTheErrorDialogAndAClosedHomeNoLongerWaitsForALocation ()
+		{
+			using (var s = LoggedIn ()) {
+				s.Server.Stop ();
+				s.Restart ();
+				Assert.Contains ("tvContent TextView \"Nie udało się pobrać danych.\"", s.Do ("screen"));
+				s.Server.Start (s.Server.Port);
+				Assert.Contains ("list ListView " + s.Server.Offers.Count (o => o.PROMO) + " rows", s.Do ("dialog Ponów"));
+				s.Do ("back", Warsaw);
+				Assert.DoesNotContain (s.Server.Requests, r => r.Contains ("insert_position"));
+			}
+		}
 	}
 }

@@ -76,6 +76,7 @@ namespace Tests
 				Assert.Contains ("tbmsgtitle TextView \"Gratulacje\"", done);
 				var sale = Assert.Single (s.Server.Sales);
 				Assert.Equal ((1L, 1, 120.50m), (sale.OFFER, sale.USER.Value, sale.BILL.Value));
+				Assert.Contains (s.Server.Requests, r => r.StartsWith ("GET https://api.offers-app.example/") && r.Contains ("MTHD=SALE_INSERT"));
 			}
 		}
 
@@ -113,8 +114,9 @@ namespace Tests
 			using (var s = LoggedIn ()) {
 				s.Phone.Looper.Invoke (() => new dorleza.SaleOfferAsync (s.Phone.Top, new dorleza.SaleOfferService ()).Execute ("2", "", "1", "45,50"));
 				var shown = s.Do ("screen");
-				Assert.Contains ("tbHeader TextView \"Rabat 15% na cały rachunek: +10 pkt\"", shown);
-				Assert.Contains ("tbContent TextView \"Właśnie skorzystałeś z oferty\"", shown);
+				Assert.Contains ("tbHeader TextView \"Właśnie skorzystałeś z oferty\"", shown);
+				Assert.Contains ("tbContent TextView \"Rabat 15% na cały rachunek: +10 pkt\"", shown);
+				Assert.Contains (s.Server.Requests, r => r.StartsWith ("GET https://api.deals.example/get/user/insert_sale.ashx"));
 				var sale = Assert.Single (s.Server.Sales);
 				Assert.Equal ((2L, 1, 45.50m), (sale.OFFER, sale.USER.Value, sale.BILL.Value));
 			}
@@ -145,6 +147,7 @@ namespace Tests
 		{
 			using (var s = LoggedIn ()) {
 				s.Do ("item list 0", "tap btGetOffer");
+				Assert.Contains ("bcr_value EditText \"\"", s.Do ("type bcr_value 12", "type bcr_value "));
 				Assert.DoesNotContain ("ZxingActivity", s.Do ("dialog Dalej"));
 				Assert.Contains ("bcr_value EditText \"1\u00a0234,56 zł\"", s.Do ("tap btGetOffer", "type bcr_value 123456"));
 				s.Do ("dialog Dalej", "scan DORLEZA-1");
@@ -165,6 +168,29 @@ namespace Tests
 				s.Do ("back", "menu home", "item list 3", "item list 0", "menu offer_fav_on", "back");
 				Assert.Contains ("offer_fav_off", s.Do ("item list 0"));
 				Assert.Equal (downloads, s.Server.Requests.Count (r => r.Contains ("items.ashx")));
+			}
+		}
+
+		[Fact]
+		public void FailedRequestsOnTheOfferScreensOfferARetry ()
+		{
+			using (var s = LoggedIn ()) {
+				s.Do ("item list 0");
+				s.Server.Stop ();
+				Assert.Contains ("btOk Button \"Ponów\"", s.Do ("menu offer_fav_off"));
+				s.Server.Start (s.Server.Port);
+				Assert.Contains ("toast: OFERTA ZOSTAŁA DODANA DO ULUBIONYCH", s.Do ("tap btOk"));
+				s.Server.Stop ();
+				var sale = s.Do ("tap btGetOffer", "type bcr_value 10", "dialog Dalej", "scan DORLEZA-1");
+				Assert.Contains ("tbmsgtitle TextView \"Wystąpił problem\"", sale);
+				s.Server.Start (s.Server.Port);
+				Assert.Contains ("tbmsgtitle TextView \"Gratulacje\"", s.Do ("tap btOk"));
+				Assert.Single (s.Server.Sales);
+				s.Server.Stop ();
+				Assert.Contains ("tbmsgtitle TextView \"Nie znaleziono oferty\"", s.Do ("back", "start OfferActivity --el ID 1"));
+				var push = s.Do ("tap btLeft", "start OfferFromPushActivity ID=1");
+				Assert.Contains ("Nie udało się pobrać oferty. Spróbować ponownie?", push);
+				Assert.StartsWith ("== OfferFromPushActivity", s.Do ("dialog Anuluj", "tap locationContainer", "menu m_share", "screen"));
 			}
 		}
 

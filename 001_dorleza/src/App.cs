@@ -54,7 +54,7 @@ namespace dorleza
 		public static bool IS_WIFI(Context context) {
 			ConnectivityManager cm = (ConnectivityManager) context.GetSystemService(Context.ConnectivityService);
 			NetworkInfo netInfo = cm.GetNetworkInfo (ConnectivityType.Wifi);
-			return netInfo.IsConnected;
+			return netInfo != null && netInfo.IsConnected;
 		}
 
 		public static void CLEAR_IMAGE_CACHE() {
@@ -152,6 +152,8 @@ namespace dorleza
 			editor.PutBoolean ("IS_LOGGED", false);
 			editor.Commit ();
 			NAME = string.Empty;	
+			AVATAR = string.Empty;
+			PTS = string.Empty;
 			USER_ID = -1;
 			// Push unregistration comes after the login state is cleared.
 			PushClient.UnRegister (context);

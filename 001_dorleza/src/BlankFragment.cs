@@ -29,12 +29,16 @@ namespace dorleza
         public BlankFragment(int _number)
         {
             this.number = _number;
-
+            Arguments = new Bundle();
+            Arguments.PutInt("number", _number);
         }
        
         public override void OnCreate(Android.OS.Bundle savedInstanceState) 
         {
             base.OnCreate(savedInstanceState);
+            // The arguments outlive a recreation through the parameterless constructor.
+            if (Arguments != null)
+                number = Arguments.GetInt("number");
         }  
        
         public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
@@ -47,8 +51,7 @@ namespace dorleza
             text.SetTypeface(App.GetFontNormal(Activity.BaseContext), TypefaceStyle.Normal);
             ImageView image = root.FindViewById<ImageView>(Resource.Id.image);
 
-            // The parameterless constructor leaves number at 0, which falls to default and changes
-            // nothing.
+            // A fragment made without a number keeps 0, which falls to default and changes nothing.
             switch (number)
             {
                 case 1 :

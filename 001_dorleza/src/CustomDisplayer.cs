@@ -9,7 +9,7 @@ namespace dorleza
 {
 	public class CustomDisplayer : FadeInBitmapDisplayer
 	{
-		public CustomDisplayer (int fade) : base(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public CustomDisplayer (int fade) : base(fade)
 		{
 		}
 

@@ -20,7 +20,7 @@ namespace dorleza
             tvTitle.Text = Text;
 
             Toast toast = new Toast(context);
-            toast.Duration = ToastLength.Short;
+            toast.Duration = duration;
             toast.View = view;
             toast.SetGravity(GravityFlags.CenterHorizontal | GravityFlags.CenterVertical, 0, 0);
 

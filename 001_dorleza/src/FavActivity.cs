@@ -91,7 +91,7 @@ namespace dorleza
 
         private async Task<string> GetDataTask(string url)
         {
-            HttpClient client = new HttpClient();
+            using HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
 
             String result;

@@ -115,9 +115,8 @@ namespace dorleza
 
 			if (acceptableLocationProviders.Any())
 			{
-				// The network provider is chosen whenever any fine-accuracy provider is enabled.
-				// Only the presence of a provider is checked, not which one it is.
-				_locationProvider = LocationManager.NetworkProvider;
+				// The first enabled fine-accuracy provider is used.
+				_locationProvider = acceptableLocationProviders.First();
 			}
 			else
 			{
@@ -159,6 +158,7 @@ namespace dorleza
             // The receiver registered in OnCreate through base.registerBaseActivityReceiver is
             // unregistered here.
             base.unRegisterBaseActivityReceiver();
+            _locationManager.RemoveUpdates(this);
 
         }
 
@@ -371,7 +371,7 @@ namespace dorleza
         // CONNECT
         async Task<string> GetDataTask(string url)
         {
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             string USER_ID;
             string USER_HASH;
             string url_args = string.Empty;
@@ -389,9 +389,20 @@ namespace dorleza
                 url_args = "&ANONYMOUSE_USER=" + USER_HASH;
             }
 
-            // GetStringAsync throws on a non-success status. Callers treating an empty string as
-            // failure only cover an empty response body.
-            return await httpClient.GetStringAsync(url);
+            // A non-success status or a failed connection gives an empty string, which callers
+            // treat as a failure.
+            try
+            {
+                return await httpClient.GetStringAsync(url);
+            }
+            catch (HttpRequestException)
+            {
+                return string.Empty;
+            }
+            catch (TaskCanceledException)
+            {
+                return string.Empty;
+            }
         }
 
         /* PROMO DATA*/

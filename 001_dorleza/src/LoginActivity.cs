@@ -141,8 +141,7 @@ namespace dorleza
 
 		}
 		/// <summary>
-		/// A null or empty reply is treated as a connection error and offers a retry; a reply that
-		/// cannot be parsed only closes the progress dialog, with no message.
+		/// A null, empty or unreadable reply is treated as a connection error and offers a retry.
 		/// </summary>
 		async void Login()
 		{
@@ -177,6 +176,7 @@ namespace dorleza
 							
 						} catch (System.Exception ex) {
 							progressDialog.Dismiss ();
+							RunOnUiThread(()=>LoginError());
 						}
 				} else {
 					progressDialog.Dismiss ();
@@ -320,8 +320,7 @@ namespace dorleza
 			var response = await RegisterFacebookTask(_NAME,_FIRST_NAME,_FACEBOOK_ID,_GENDER,
 			                                          _BIRTHDAY,_EMAIL,_PASSWORD,_OS);
 			
-			// Only the literal reply "false" counts as a server error; any other text goes to the
-			// JSON parser, and a parse failure is only logged.
+			// The literal reply "false" and a reply the JSON parser cannot read show the error toast.
 			if (!(response=="false")) {
 
 				App.LOG ("FACEBOOK",response);
@@ -360,6 +359,7 @@ namespace dorleza
 				} catch (System.Exception ex) {
 					progressDialog.Dismiss ();
 					Log.Debug ("EXX", ex.Message);
+					Toast.MakeText (this, "wystąpił błąd", ToastLength.Short).Show ();
 				}
 			} else {
 				progressDialog.Dismiss ();

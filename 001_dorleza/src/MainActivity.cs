@@ -107,7 +107,7 @@ namespace dorleza
         {
             base.OnStart();
             Google.Analytics.Tracking.EasyTracker.GetInstance(this).ActivityStart(this);
-            Google.Analytics.Tracking.GAServiceManager.Instance.SetLocalDispatchPeriod(Resource.Integer.ga_dispatchPeriod);
+            Google.Analytics.Tracking.GAServiceManager.Instance.SetLocalDispatchPeriod(Resources.GetInteger(Resource.Integer.ga_dispatchPeriod));
         }
 
         protected override void OnStop()

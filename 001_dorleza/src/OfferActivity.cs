@@ -78,7 +78,7 @@ namespace dorleza
 			int infoViewW = 870;
 
 			int widthPixels = this.Resources.DisplayMetrics.WidthPixels;
-			int height2 = widthPixels / (infoViewW / infoViewH);
+			int height2 = widthPixels * infoViewH / infoViewW;
 
 			imgMain = FindViewById<ImageView> (Resource.Id.imgViewImage2);
 			imgMain.LayoutParameters.Width = widthPixels;
@@ -252,6 +252,8 @@ namespace dorleza
 						if (!e2.Text.ToString().Equals(current)) {
 
 							string str = e2.Text.ToString().Replace(",", string.Empty).Replace(".", string.Empty).Replace("z", string.Empty).Replace("ł", string.Empty);
+							if (str.Length == 0)
+								return;
 							double people = double.Parse(str);
 							String formatted = NumberFormat.GetCurrencyInstance(new Locale("pl", "PL")).Format((people / 100));
 							current = formatted;
@@ -496,11 +498,18 @@ namespace dorleza
 
 		private async Task<string> sale_insert_task(string OFFER_ID, string ANONYMOUSE_USER, string USER, string BILL){
 
-			var apiUrl = string.Format("http://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=SALE_INSERT&OFFER_ID={0}&ANONYMOUSE_USER={1}&USER={2}&BILL={3}", OFFER_ID, ANONYMOUSE_USER, USER, BILL);
+			var apiUrl = string.Format("https://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=SALE_INSERT&OFFER_ID={0}&ANONYMOUSE_USER={1}&USER={2}&BILL={3}", OFFER_ID, ANONYMOUSE_USER, USER, BILL);
 
-			HttpClient httpClient = new HttpClient ();
+			using HttpClient httpClient = new HttpClient ();
 			httpClient.DefaultRequestHeaders.Add ("Accept", "application/json");
-			string response = await httpClient.GetStringAsync (apiUrl);
+			string response;
+			try {
+				response = await httpClient.GetStringAsync (apiUrl);
+			} catch (HttpRequestException) {
+				response = "false";
+			} catch (TaskCanceledException) {
+				response = "false";
+			}
 
 			return response;
 
@@ -754,9 +763,16 @@ namespace dorleza
 			var ret = false;
 
 			var URL = string.Format("http://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=OFFER_SET_FAV&MODE={0}&USER={1}&ANONYMOUSE={2}&ID={3}", MODE, USER.ToString(), ANONYMOUSE, c.ID.ToString());
-			HttpClient httpClient = new HttpClient();
+			using HttpClient httpClient = new HttpClient();
 			httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
-			string response = await httpClient.GetStringAsync(URL);
+			string response;
+			try {
+				response = await httpClient.GetStringAsync(URL);
+			} catch (HttpRequestException) {
+				response = "false";
+			} catch (TaskCanceledException) {
+				response = "false";
+			}
 
 			if (response == "OK")
 				ret = true;
@@ -871,9 +887,16 @@ namespace dorleza
 
 			string apiUrl = string.Format ("http://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=OFFERS_BY_ID&ID={0}", ID);
 
-			HttpClient httpClient = new HttpClient ();
+			using HttpClient httpClient = new HttpClient ();
 			httpClient.DefaultRequestHeaders.Add ("Accept", "application/json");
-			string response = await httpClient.GetStringAsync (apiUrl);
+			string response;
+			try {
+				response = await httpClient.GetStringAsync (apiUrl);
+			} catch (HttpRequestException) {
+				response = "false";
+			} catch (TaskCanceledException) {
+				response = "false";
+			}
 
 			return response;
 

@@ -259,7 +259,9 @@ namespace dorleza
                     if (timer != null)
                     {
                         timer.Stop();
+                        timer.Dispose();
                     }
+                    wc.Dispose();
                     try
                     {
                         string result = e2.Result;
@@ -419,7 +421,7 @@ namespace dorleza
             int height = 420;
 
             int width2 = Resources.DisplayMetrics.WidthPixels;
-            int height2 = width2 / (width / height);
+            int height2 = width2 * height / width;
 
             imgMain = FindViewById<ImageView>(Resource.Id.imageView1);
             imgMain.LayoutParameters.Width = width2;
@@ -531,6 +533,8 @@ namespace dorleza
 
         void OnLocationClick(object sender, EventArgs e)
         {
+            if (offer == null)
+                return;
             var intent = new Intent(this, typeof(MapActivity));
             intent.PutExtra("latitude", offer.LAT);
             intent.PutExtra("longitude", offer.LNG);
@@ -558,7 +562,8 @@ namespace dorleza
                     OverridePendingTransition(Resource.Animation.hold, Resource.Animation.slide_out_left);
                     return true;
                 case Resource.Id.m_share:
-                    intent = CreateShareIntent();
+                    if (offer != null)
+                        intent = CreateShareIntent();
                     break;
             }
 

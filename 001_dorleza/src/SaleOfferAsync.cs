@@ -40,7 +40,7 @@ namespace dorleza
 		protected override void OnPostExecute (Java.Lang.Object result)
 		{
 			base.OnPostExecute (result);
-			_progressDialog.Hide ();
+			_progressDialog.Dismiss ();
 
 			string con = result.ToString();
 
@@ -53,8 +53,8 @@ namespace dorleza
 			TextView tbContent = view.FindViewById<TextView>(Resource.Id.tbContent);
 			tbHeader.SetTypeface (App.GetFontBold (_context), TypefaceStyle.Normal);
 			tbContent.SetTypeface (App.GetFontNormal (_context), TypefaceStyle.Normal);
-			tbHeader.Text = con;
-			tbContent.Text = header;
+			tbHeader.Text = header;
+			tbContent.Text = con;
 			builder.SetView (view);
 			AlertDialog _dial = builder.Create ();
 

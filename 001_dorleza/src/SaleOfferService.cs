@@ -17,7 +17,7 @@ namespace dorleza
 		{
 			using (var client = new WebClient ()) {
 				try {
-					resp = client.DownloadString ("http://api.deals.example/get/user/insert_sale.ashx?OFFER=" + Uri.EscapeDataString (OFFER_ID ?? string.Empty)
+					resp = client.DownloadString ("https://api.deals.example/get/user/insert_sale.ashx?OFFER=" + Uri.EscapeDataString (OFFER_ID ?? string.Empty)
 						+ "&ANONYMOUSE_USER=" + Uri.EscapeDataString (ANONYMOUSE_USER ?? string.Empty)
 						+ "&USER=" + Uri.EscapeDataString (USER ?? string.Empty)
 						+ "&BILL=" + Uri.EscapeDataString (BILL ?? string.Empty));

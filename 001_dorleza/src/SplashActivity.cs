@@ -82,7 +82,7 @@ namespace dorleza
 
 			if (acceptableLocationProviders.Any())
 			{
-				_locationProvider = "network";
+				_locationProvider = acceptableLocationProviders.First();
 			}
 			else
 			{
@@ -118,6 +118,12 @@ namespace dorleza
 				OverridePendingTransition (Resource.Animation.fade_in, Resource.Animation.fade_out);
 				Finish();
 			}, 1000);
+		}
+
+		protected override void OnDestroy ()
+		{
+			base.OnDestroy ();
+			_locationManager.RemoveUpdates (this);
 		}
 	}
 }

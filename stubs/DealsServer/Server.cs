@@ -1,6 +1,6 @@
 // Replacement of the app's web services, CDNs and static maps: the HTTP/1.1 proxy server the device
 // points HttpClient.DefaultProxy at (127.0.0.1 only). Every host the app calls is answered here, so
-// nothing leaves the machine; the one https host is tunnelled through CONNECT and its TLS ends here,
+// nothing leaves the machine; the https hosts are tunnelled through CONNECT and their TLS ends here,
 // with a self-signed certificate written as PEM for the start command to trust via SSL_CERT_FILE.
 using System;
 using System.Collections.Concurrent;
@@ -20,7 +20,7 @@ namespace DealsServer
 	public partial class Server
 	{
 		/// <summary>Hosts reached through https (CONNECT); the certificate names them.</summary>
-		public static readonly string[] HttpsHosts = { "admin.discounts.example" };
+		public static readonly string[] HttpsHosts = { "admin.discounts.example", "api.deals.example", "api.offers-app.example" };
 
 		TcpListener listener;
 		X509Certificate2 certificate;

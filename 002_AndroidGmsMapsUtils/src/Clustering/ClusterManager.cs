@@ -935,18 +935,21 @@ namespace Android.Gms.Maps.Utils.Clustering {
 				// must be copied back afterwards, because the managed array is a separate copy.
 				IntPtr native_p0 = JNIEnv.NewArray (p0);
 				global::Java.Lang.Object __ret;
-				// The exact type uses a virtual call. Subclasses call the library implementation
-				// nonvirtually so their override is not re-entered.
-				if (GetType () == ThresholdType)
-					__ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod  (Handle, id_doInBackground_arrayLjava_lang_Object_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				else
-					__ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;"), new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				// The copy-back and the release of the local array reference run only for a
-				// non-null array. Edits Java made to the elements become visible to the managed
-				// caller only after CopyArray.
-				if (p0 != null) {
-					JNIEnv.CopyArray (native_p0, p0);
-					JNIEnv.DeleteLocalRef (native_p0);
+				try {
+					// The exact type uses a virtual call. Subclasses call the library implementation
+					// nonvirtually so their override is not re-entered.
+					if (GetType () == ThresholdType)
+						__ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod  (Handle, id_doInBackground_arrayLjava_lang_Object_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+					else
+						__ret = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "doInBackground", "([Ljava/lang/Object;)Ljava/lang/Object;"), new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					// The copy-back and the release of the local array reference run only for a
+					// non-null array, also when the call throws. Edits Java made to the elements
+					// become visible to the managed caller only after CopyArray.
+					if (p0 != null) {
+						JNIEnv.CopyArray (native_p0, p0);
+						JNIEnv.DeleteLocalRef (native_p0);
+					}
 				}
 				return __ret;
 			}

@@ -168,10 +168,6 @@ namespace Com.Nostra13.Universalimageloader.Core.Display
 			DurationMillis = durationMillis;
 		}
 
-		protected FadeInBitmapDisplayer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		public int DurationMillis { get; private set; }
 
 		public virtual Bitmap Display (Bitmap bitmap, ImageView imageView, LoadedFrom loadedFrom)

@@ -160,6 +160,7 @@ namespace Android.OS
 		public void PutBoolean (string key, bool value) { map [key] = value; }
 		public void PutStringArray (string key, string [] value) { map [key] = value; }
 		public string GetString (string key) { return Read<string> (key, null); }
+		public int GetInt (string key, int def = 0) { return Read (key, def); }
 		public long GetLong (string key, long def = 0) { return Read (key, def); }
 		public double GetDouble (string key, double def = 0) { return Read (key, def); }
 		public string [] GetStringArray (string key) { return Read<string []> (key, null); }
