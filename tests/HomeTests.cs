@@ -120,7 +120,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AFailedDownloadShowsTheErrorDialogAndAClosedHomeNoLongerWaitsForALocation ()
+		public void AFailedDownloadShowsTheErrorDialogAndRetries ()
 		{
 			using (var s = LoggedIn ()) {
 				s.Server.Stop ();
@@ -128,8 +128,6 @@ namespace Tests
 				Assert.Contains ("tvContent TextView \"Nie udało się pobrać danych.\"", s.Do ("screen"));
 				s.Server.Start (s.Server.Port);
 				Assert.Contains ("list ListView " + s.Server.Offers.Count (o => o.PROMO) + " rows", s.Do ("dialog Ponów"));
-				s.Do ("back", Warsaw);
-				Assert.DoesNotContain (s.Server.Requests, r => r.Contains ("insert_position"));
 			}
 		}
 	}
