@@ -1,4 +1,4 @@
-// Jobs 2-5: log in with e-mail, register, Facebook, anonymous entry; then the no-connection branches.
+// Log in with e-mail, register, Facebook, anonymous entry; then the no-connection branches.
 using Xunit;
 
 namespace Tests

@@ -1,4 +1,4 @@
-// Jobs 24-26: marker collections, clustering and cluster rendering through the binding's wrappers,
+// Marker collections, clustering and cluster rendering through the binding's wrappers,
 // then the rules: grid cell edges, bucket texts, re-clustering on a zoom change, override dispatch.
 using System;
 using System.Collections;

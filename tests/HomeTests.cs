@@ -1,4 +1,4 @@
-// Jobs 6-8: the home screen's promotions, places by category and side menu; then the rules they
+// The home screen's promotions, places by category and side menu; then the rules they
 // rest on: paging stops at PAGES, the wait for a location resumes the asked mode, no connection.
 using System.Linq;
 using DeviceEngine;

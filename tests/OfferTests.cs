@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>The offer screen, its actions, using an offer, push notifications (jobs 9–12, 19, 20).</summary>
+	/// <summary>The offer screen, its actions, using an offer, push notifications.</summary>
 	public class OfferTests
 	{
 		// Jan logs in; the promotions list shows offer 1 first (BCR, QR "DORLEZA-1").
