@@ -167,7 +167,7 @@ namespace Android.Gms.Maps.Utils.Clustering.Algo {
 			global::Android.Gms.Maps.Utils.Clustering.Algo.PreCachingAlgorithmDecorator __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Maps.Utils.Clustering.Algo.PreCachingAlgorithmDecorator> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java collection is only wrapped, not copied; DoNotTransfer leaves the caller's
 			// reference alone.
-			global::System.Collections.ICollection p0 = (global::System.Collections.ICollection) JavaCollection.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.ICollection p0 = JavaCollection.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AddItems (p0);
 		}
 #pragma warning restore 0169

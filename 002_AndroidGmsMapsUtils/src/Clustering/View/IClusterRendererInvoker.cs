@@ -129,7 +129,7 @@ namespace Android.Gms.Maps.Utils.Clustering.View {
 			// The Java set is wrapped as a managed collection without taking ownership of the
 			// reference. A null handle is passed to the implementation however JavaSet converts
 			// it.
-			global::System.Collections.ICollection p0 = (global::System.Collections.ICollection) global::Android.Runtime.JavaSet.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.ICollection p0 = global::Android.Runtime.JavaSet.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnClustersChanged (p0);
 		}
 #pragma warning restore 0169
