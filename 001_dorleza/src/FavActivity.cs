@@ -163,7 +163,7 @@ namespace dorleza
                     if (mode == Modes.LoadMore)
                     {
                         current_page++;
-                        App.FavList.AddRange(resp.ITEMS.AsEnumerable());
+                        App.FavList.AddRange(resp.ITEMS);
                     }
                     else
                     {

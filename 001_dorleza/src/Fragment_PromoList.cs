@@ -130,7 +130,7 @@ namespace dorleza
 			// again.
 			if (ptr_view == null && list is IPullToRefresharpView) {
 				ptr_view = (IPullToRefresharpView)list;
-				ptr_view.RefreshActivated += new EventHandler(ptr_view_RefreshActivated);
+				ptr_view.RefreshActivated += ptr_view_RefreshActivated;
 			}
 
 		}
@@ -161,8 +161,6 @@ namespace dorleza
 			tbNoData.SetTypeface (App.GetFontBold (Android.App.Application.Context.ApplicationContext), TypefaceStyle.Normal);
 			tbNoData.Visibility = Android.Views.ViewStates.Gone;
 
-			var displayWidth = Resources.DisplayMetrics.WidthPixels;
-			var displayDensity = Resources.DisplayMetrics.Density;
 			listAdapter = new ListAdapter (Activity, Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.Density);
 			list.Adapter = listAdapter;
 			// Images keep loading during slow scrolling but pause while flinging.

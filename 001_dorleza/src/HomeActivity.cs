@@ -364,7 +364,7 @@ namespace dorleza
             /* ANALYTICS */
             EasyTracker tracker = EasyTracker.GetInstance(this);
             var eventPayload = MapBuilder.CreateEvent("UI", "Home", "Change city", null);
-            tracker.Send((IDictionary<string, string>)eventPayload.Build());
+            tracker.Send(eventPayload.Build());
         }
 
 
@@ -866,15 +866,15 @@ namespace dorleza
 
                                     // New items are appended to the existing list. Replacing the
                                     // list would lose the pages already loaded.
-                                    App.PropertyList.AddRange(lpr.ITEMS.AsEnumerable());
+                                    App.PropertyList.AddRange(lpr.ITEMS);
 
                                     // The loading footer stays visible for 1000 ms before it is
                                     // hidden and the appended rows are shown.
-                                    new Handler().PostDelayed(new Action(() =>
+                                    new Handler().PostDelayed(() =>
                                     {
                                         f.loadingIndicator.Visibility = ViewStates.Gone;
                                         f.listCatAdapter.NotifyDataSetChanged();
-                                    }), 1000);
+                                    }, 1000);
                                 });
 
 

@@ -152,8 +152,8 @@ namespace dorleza
 			// Recycled rows still hold the previous row's font, text and icon, so all three are
 			// set every time.
 			holder.tbName.SetTypeface (App.GetFontBold (_activity), TypefaceStyle.Normal);
-			holder.tbName.Text = App.LeftMenuItems [position].TEXT;
-			holder.img.SetImageResource (App.LeftMenuItems [position].IMAGE);
+			holder.tbName.Text = item.TEXT;
+			holder.img.SetImageResource (item.IMAGE);
 
 			return convertView;
 		}

@@ -20,19 +20,13 @@ namespace dorleza
 	using Xamarin.Facebook;
 	using Xamarin.Facebook.Model;
 	using Newtonsoft.Json;
-	using Android.Graphics;
 	using Android.Text;
 	using Android.Text.Method;
 	
-	using Xamarin.Facebook.Model;
 	using System.Threading.Tasks;
-	using Android.Net;
 	using Android.Preferences;
-	using Android.Text;
-	using Android.Text.Method;
 	using Android.Views.InputMethods;
 	using Android.Media;
-	using Xamarin.Facebook.Model;
 	using Collections = System.Collections.Generic;
 	using Google.Analytics.Tracking;
 
@@ -134,8 +128,7 @@ namespace dorleza
 		{
 			using(var client = new HttpClient())
 			{
-				string resultContent = await App.LOGIN(tblogin.Text,password.Text);
-				return resultContent;
+				return await App.LOGIN(tblogin.Text,password.Text);
 
 			}
 

@@ -296,8 +296,7 @@ namespace dorleza
 			if (value != null) {
 				if (value.Text.Length > 3) {
 					string str = value.Text.Replace("zł", string.Empty);
-					Decimal people = Decimal.Parse(str);
-					_price_bill = people;
+					_price_bill = Decimal.Parse(str);
 					scanme (ScanModes.WithPrice, value.Text);
 				}
 			}
@@ -692,7 +691,7 @@ namespace dorleza
 					try {
 						var item = App.PromoList.Where (u => u.ID == c.ID).SingleOrDefault ();
 						if (item != null)
-							item.FAV = (mode == "add") ? true : false;
+							item.FAV = mode == "add";
 					} catch {
 
 					}
@@ -703,7 +702,7 @@ namespace dorleza
 
 						var item = App.PropertyList.Where (u => u.ID == c.ID).SingleOrDefault ();
 						if (item != null)
-							item.FAV = (mode == "add") ? true : false;
+							item.FAV = mode == "add";
 
 					} catch {
 
@@ -714,7 +713,7 @@ namespace dorleza
 					try {
 						var item = App.FavList.Where (u => u.ID == c.ID).SingleOrDefault ();
 						if (item != null)
-							item.FAV = (mode == "add") ? true : false;
+							item.FAV = mode == "add";
 					} catch {
 
 					}
@@ -762,7 +761,7 @@ namespace dorleza
 
 			var ret = false;
 
-			var URL = string.Format("http://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=OFFER_SET_FAV&MODE={0}&USER={1}&ANONYMOUSE={2}&ID={3}", MODE, USER.ToString(), ANONYMOUSE, c.ID.ToString());
+			var URL = string.Format("http://api.offers-app.example/?APIK=YOUR_API_KEY&SERV=V2&MTHD=OFFER_SET_FAV&MODE={0}&USER={1}&ANONYMOUSE={2}&ID={3}", MODE, USER, ANONYMOUSE, c.ID.ToString());
 			using HttpClient httpClient = new HttpClient();
 			httpClient.DefaultRequestHeaders.Add("Accept", "application/json");
 			string response;

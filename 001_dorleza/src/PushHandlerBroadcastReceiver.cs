@@ -307,14 +307,12 @@ namespace dorleza
                                         (int)(g_height / Resources.DisplayMetrics.Density), 2);
                             ImageLoader.Instance.DisplayImage(map_url, googleMap2);
 
-                            Android.Text.ISpanned p = Android.Text.Html.FromHtml(offer.DESC);
-                            tbDesc.TextFormatted = p;
+                            tbDesc.TextFormatted = Android.Text.Html.FromHtml(offer.DESC);
 
                             if (!string.IsNullOrEmpty(offer.TERMS))
                             {
                                 tbTermsTitle.SetTypeface(App.GetFontBold(this), Android.Graphics.TypefaceStyle.Normal);
-                                Android.Text.ISpanned t = Android.Text.Html.FromHtml(offer.TERMS);
-                                tbTerms.TextFormatted = t;
+                                tbTerms.TextFormatted = Android.Text.Html.FromHtml(offer.TERMS);
                             }
                             else
                             {
@@ -330,8 +328,7 @@ namespace dorleza
                                 StartActivity(intent);
                             };
 
-                            string[] items = offer.GAL;
-                            foreach (string item in items)
+                            foreach (string item in offer.GAL)
                             {
                                 var gal = new ImageView(this);
                                 string img_url2;
@@ -509,7 +506,6 @@ namespace dorleza
 
         private void CancelClicked(object sender, DialogClickEventArgs args)
         {
-            var dialog = (Android.App.AlertDialog)sender;
         }
 
         void Call(object sender, EventArgs e)

@@ -33,8 +33,7 @@ namespace dorleza
 			string USER = args[2].ToString();
 			string BILL = args[3].ToString();
 
-			string res = _service.Upload(OFFER_ID, ANONYMOUSE_USER, USER, BILL);
-			return res;
+			return _service.Upload(OFFER_ID, ANONYMOUSE_USER, USER, BILL);
 		}
 
 		protected override void OnPostExecute (Java.Lang.Object result)

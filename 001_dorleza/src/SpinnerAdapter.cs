@@ -7,8 +7,6 @@ namespace dorleza
     using Android.Content;
     using Android.Views;
     using Android.Widget;
-    using System.Collections.Generic;
-    using System.Linq;
     using Android.Graphics;
 
 
@@ -26,7 +24,7 @@ namespace dorleza
             // Copies the array, so later changes to the caller's array do not reach the list.
             this.items = new List<string>();
             foreach (string s in items)
-                this.items.Add(s.ToString());
+                this.items.Add(s);
             
             this.context = context;
         }
@@ -58,7 +56,7 @@ namespace dorleza
             }
             // An out-of-range position yields null here instead of throwing, and the row is
             // returned unchanged.
-            string item = items.ElementAtOrDefault<string>(position);
+            string item = items.ElementAtOrDefault(position);
 
             if (item == null) return view;
 

@@ -55,7 +55,7 @@ namespace dorleza
 			}
 			else
 			{
-				App.LOG("SplashActivity", "SplashActivity location");;
+				App.LOG("SplashActivity", "SplashActivity location");
 				UserLocation ul = new UserLocation();
 				ul.LAT = location.Latitude;
 				ul.LNG = location.Longitude;
