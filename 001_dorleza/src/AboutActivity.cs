@@ -46,8 +46,8 @@ namespace dorleza
 			base.OnCreate (bundle);
 			var TitleString = new Android.Text.SpannableString(Title.ToUpper());
 			TitleString.SetSpan (new CustomTypefaceSpan("", App.GetFontBold(this)), 0, TitleString.Length(), Android.Text.SpanTypes.ExclusiveExclusive);
-			var subtitle = TitleString.SubSequenceFormatted(0, TitleString.Length());
-			this.ActionBar.TitleFormatted = subtitle;
+			var title = TitleString.SubSequenceFormatted(0, TitleString.Length());
+			this.ActionBar.TitleFormatted = title;
 
 			ActionBar.SetDisplayHomeAsUpEnabled(true);
 			SetContentView (Resource.Layout.activity_about);

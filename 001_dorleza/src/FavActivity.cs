@@ -151,10 +151,10 @@ namespace dorleza
                 
 
 
-                String respons = await GetDataTask(url);
-                if (!string.IsNullOrEmpty(respons))
+                String response = await GetDataTask(url);
+                if (!string.IsNullOrEmpty(response))
                 {
-                    ListPagerResponse resp = JsonConvert.DeserializeObject<ListPagerResponse>(respons);
+                    ListPagerResponse resp = JsonConvert.DeserializeObject<ListPagerResponse>(response);
 
                     total_pages = resp.PAGES;
                     if (total_pages > 1)

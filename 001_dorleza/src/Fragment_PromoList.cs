@@ -176,7 +176,7 @@ namespace dorleza
 		{
 			base.OnResume ();
 			list.ItemClick += ListItemClick;
-			downloadDataMe ();
+			downloadData ();
 		}
 
 		public override void OnPause ()
@@ -187,7 +187,7 @@ namespace dorleza
 			list.ItemClick -= ListItemClick;
 		}
 
-		private void downloadDataMe(){
+		private void downloadData(){
 			if (!is_downloaded) {
 
 				moreListener.DownloadPromoData (DownloadModes.OnStart);

@@ -22,7 +22,7 @@ namespace dorleza
 	{
 
 
-		public OfferAdapter mAdapter;
+		public HelpAdapter mAdapter;
 		public ViewPager mPager;
 		public ViewPagerIndicator.PageIndicator mIndicator;
 
@@ -45,11 +45,11 @@ namespace dorleza
 			Google.Analytics.Tracking.EasyTracker.GetInstance(this).ActivityStop(this); 
 		}
 
-		public class OfferAdapter : Android.Support.V4.App.FragmentPagerAdapter
+		public class HelpAdapter : Android.Support.V4.App.FragmentPagerAdapter
 		{			
 			private List<Android.Support.V4.App.Fragment> fragments;
 
-			public OfferAdapter (Context context, Android.Support.V4.App.FragmentManager fm, List<Android.Support.V4.App.Fragment> frags) : base(fm)
+			public HelpAdapter (Context context, Android.Support.V4.App.FragmentManager fm, List<Android.Support.V4.App.Fragment> frags) : base(fm)
 			{
 				fragments = frags;
 			}				
@@ -91,8 +91,8 @@ namespace dorleza
 
 			var TitleString = new Android.Text.SpannableString(Title.ToUpper());
 			TitleString.SetSpan (new CustomTypefaceSpan("", App.GetFontBold(this)), 0, TitleString.Length(), Android.Text.SpanTypes.ExclusiveExclusive);
-			var subtitle = TitleString.SubSequenceFormatted(0, TitleString.Length());
-			this.ActionBar.TitleFormatted = subtitle;
+			var title = TitleString.SubSequenceFormatted(0, TitleString.Length());
+			this.ActionBar.TitleFormatted = title;
 			this.ActionBar.SetDisplayHomeAsUpEnabled(true);
 
 			BlankFragment f1 = new BlankFragment(1);
@@ -104,7 +104,7 @@ namespace dorleza
 			fragments.Add(f2);
 			fragments.Add(f3);
 
-			mAdapter = new OfferAdapter(this, SupportFragmentManager, fragments);
+			mAdapter = new HelpAdapter(this, SupportFragmentManager, fragments);
 			mPager = FindViewById<ViewPager>(Resource.Id.vp_main);
 			mPager.Adapter = mAdapter;
 			mPager.SetPageTransformer(true, new DepthPageTransformer());

@@ -320,7 +320,7 @@ namespace dorleza
         {
             // The previous city is kept so that picking the same city again does not trigger a
             // reload.
-            int _sel = selectedCity;
+            int previousCity = selectedCity;
 
             // The button text changes for any menu item. An id not in the switch leaves
             // selectedCity as it was, so no reload happens.
@@ -348,7 +348,7 @@ namespace dorleza
                     break;
             }
 
-            if (_sel != selectedCity)
+            if (previousCity != selectedCity)
             {
                 // The list is reloaded only if it was downloaded before, while promotions are
                 // always reloaded. The new city is persisted after both requests have been

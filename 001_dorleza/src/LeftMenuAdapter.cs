@@ -65,7 +65,7 @@ namespace dorleza
 			list.ItemClick -= ListItemClick;
 		}
 
-		public override View OnCreateView (LayoutInflater inflater, ViewGroup p1, Bundle p2)
+		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
 			// No parent is given, so the root's layout parameters from the XML are not applied.
 			View view = inflater.Inflate(Resource.Layout.Left_Menu_List_Layout, null);

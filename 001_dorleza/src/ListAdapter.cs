@@ -48,10 +48,10 @@ namespace dorleza
 		{
 			// The image spans the screen less 20 dp, at a fixed ratio of 2.07142857. For example,
 			// 1080 px at density 3 gives a width of 1020 and a height of 492.
-			var width_ = width - (int)(20 * density); 
-			var height_ = (int)(width_/(2.07142857));
+			var imgWidth = width - (int)(20 * density); 
+			var imgHeight = (int)(imgWidth/(2.07142857));
 			ViewHolder holder;
-			var list = App.PromoList [position];
+			var item = App.PromoList [position];
 
 			if (convertView == null) {
 				convertView = _activity.LayoutInflater.Inflate (Resource.Layout.PromoMasonry, parent, false);
@@ -66,8 +66,8 @@ namespace dorleza
 				holder.img = convertView.FindViewById<ImageView> (Resource.Id.img);
 				// The size is set only on new rows. Recycled rows keep it, which works because
 				// width never changes.
-				holder.img.LayoutParameters.Width= width_;
-				holder.img.LayoutParameters.Height= height_;
+				holder.img.LayoutParameters.Width= imgWidth;
+				holder.img.LayoutParameters.Height= imgHeight;
 				convertView.SetTag (Resource.Layout.PromoMasonry, holder);
 			} else {
 				holder = (ViewHolder)convertView.GetTag (Resource.Layout.PromoMasonry);
@@ -77,13 +77,13 @@ namespace dorleza
 			string _path = "http://cdn.promo-app.example/";
 			// Stays empty when IMG is null or IMG_T is neither "O" nor "L".
 			string img_path = string.Empty;
-			if(list.IMG != null) {
-				if ( list.IMG_T == "O") {
+			if(item.IMG != null) {
+				if ( item.IMG_T == "O") {
 					// For example, IMG "abc" with IMG_T "O" gives the CDN URL ending in
 					// offers/abc-big.jpg.
-					img_path = string.Format ("{0}{1}/{2}-big.jpg", _path, "offers", list.IMG);
-				} else if( list.IMG_T == "L"){
-					img_path = string.Format ("{0}{1}/{2}-big.jpg", _path, "locales", list.IMG);
+					img_path = string.Format ("{0}{1}/{2}-big.jpg", _path, "offers", item.IMG);
+				} else if( item.IMG_T == "L"){
+					img_path = string.Format ("{0}{1}/{2}-big.jpg", _path, "locales", item.IMG);
 				}
 		}
 			ImageLoader.Instance.DisplayImage (img_path, holder.img);
@@ -93,20 +93,20 @@ namespace dorleza
 			holder.tbDistance.SetTypeface (App.GetFontNormal (_activity.BaseContext), TypefaceStyle.Normal);
 			holder.tbCategory.SetTypeface (App.GetFontNormal (_activity.BaseContext), TypefaceStyle.Normal);
 
-			holder.tbAddress.Text = list.L_NAME + " | " + list.ADDR;
-			holder.tbName.Text = list.NAME;
+			holder.tbAddress.Text = item.L_NAME + " | " + item.ADDR;
+			holder.tbName.Text = item.NAME;
 			// A null, zero or negative discount hides the label. Invisible keeps the row layout
 			// unchanged, and clearing the text stops a recycled row from showing an old value. 15
 			// shows as "-15%".
-			if( list.DISCOUNT.HasValue && list.DISCOUNT.Value > 0) {
-					holder.tbPercent.Text = "-" + list.DISCOUNT.ToString() + "%";
+			if( item.DISCOUNT.HasValue && item.DISCOUNT.Value > 0) {
+					holder.tbPercent.Text = "-" + item.DISCOUNT.ToString() + "%";
 					holder.tbPercent.Visibility = ViewStates.Visible;
 			} else {
 				holder.tbPercent.Text = string.Empty;
 				holder.tbPercent.Visibility = ViewStates.Invisible;
 			}
-			holder.tbDistance.Text = list.DIST; 
-			holder.tbCategory.Text = list.L_CAT;
+			holder.tbDistance.Text = item.DIST; 
+			holder.tbCategory.Text = item.L_CAT;
 
 			return convertView;
 		}

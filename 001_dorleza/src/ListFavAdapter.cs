@@ -36,8 +36,8 @@ namespace dorleza
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            int temp_width = width - (int)((20 * density));
-            int temp_height = (int)(temp_width / 2.07142857);
+            int imgWidth = width - (int)((20 * density));
+            int imgHeight = (int)(imgWidth / 2.07142857);
 
 
             ViewHolder holder;
@@ -54,8 +54,8 @@ namespace dorleza
                 holder.tbPercent = convertView.FindViewById<TextView>(Resource.Id.textPercent);
                 holder.tbCategory = convertView.FindViewById<TextView>(Resource.Id.textCategory);
                 holder.img = convertView.FindViewById<ImageView>(Resource.Id.image);
-                holder.img.LayoutParameters.Width = temp_width;
-                holder.img.LayoutParameters.Height = temp_height;
+                holder.img.LayoutParameters.Width = imgWidth;
+                holder.img.LayoutParameters.Height = imgHeight;
 
                 convertView.SetTag(Resource.Layout.listViewItemOffer2, holder);
             }
@@ -66,22 +66,22 @@ namespace dorleza
 
 
 
-            string img_url = "http://cdn.offers.example/";
-            string img_serialized = string.Empty;
+            string main_url = "http://cdn.offers.example/";
+            string img_url = string.Empty;
 
             if (item.IMG.HasValue)
             {
                 if (item.IMG_T == "O")
                 {
-                    img_serialized = string.Format("{0}{1}/{2}-big.jpg", img_url, "offers", item.IMG.Value.ToString());
+                    img_url = string.Format("{0}{1}/{2}-big.jpg", main_url, "offers", item.IMG.Value.ToString());
                 }
                 else if (item.IMG_T == "L")
                 {
-                    img_serialized = string.Format("{0}{1}/{2}-big.jpg", img_url, "locales", item.IMG.Value.ToString());
+                    img_url = string.Format("{0}{1}/{2}-big.jpg", main_url, "locales", item.IMG.Value.ToString());
                 }
             }
 
-            Com.Nostra13.Universalimageloader.Core.ImageLoader.Instance.DisplayImage(img_serialized, holder.img);
+            Com.Nostra13.Universalimageloader.Core.ImageLoader.Instance.DisplayImage(img_url, holder.img);
 
 
 

@@ -42,7 +42,7 @@ namespace dorleza
 	public class LoginActivity : Activity, Session.IStatusCallback, Xamarin.Facebook.Request.IGraphUserCallback    
 	{
 		private EditText password, tblogin;
-		private Button button, btFacebook, btRegister;
+		private Button btLogin, btFacebook, btRegister;
 		const string AppId="YOUR_FACEBOOK_APP_ID";
 		private static readonly string[] PERMISSIONS = new[] { "user_about_me", "user_birthday","email"};
 		const string ExtendedPermissions="user_about_me,user_birthday,email";
@@ -66,14 +66,14 @@ namespace dorleza
 		}
 		protected override void OnPause() {
 			base.OnPause();
-			button.Click-=LoginClick;
+			btLogin.Click-=LoginClick;
 			btFacebook.Click-=FacebookClick;
 			btRegister.Click-=RegisterClick;
 
 		}
 		protected override void OnResume() {
 			base.OnResume();
-			button.Click+=LoginClick;
+			btLogin.Click+=LoginClick;
 			btFacebook.Click+=FacebookClick;
 			btRegister.Click+=RegisterClick;
 		
@@ -92,8 +92,8 @@ namespace dorleza
 			// The Done key on the password field runs the same login as the button.
 			password.EditorAction += OnEditorAction;
 			tblogin = FindViewById<EditText>(Resource.Id.editTextLogin);
-			button = FindViewById<Button>(Resource.Id.buttonLogin);
-			button.SetTypeface(App.GetFontBold(this),TypefaceStyle.Normal);
+			btLogin = FindViewById<Button>(Resource.Id.buttonLogin);
+			btLogin.SetTypeface(App.GetFontBold(this),TypefaceStyle.Normal);
 			btFacebook= FindViewById<Button>(Resource.Id.buttonFacebook);
 			btFacebook.SetTypeface(App.GetFontBold(this),TypefaceStyle.Normal);
 			btRegister = FindViewById<Button>(Resource.Id.buttonRegister);
@@ -145,9 +145,9 @@ namespace dorleza
 				var response = await LoginTask ();
 				if (!string.IsNullOrEmpty (response)) {
 						try {
-							var Response = JsonConvert.DeserializeObject<LoginResponse> (response);
-							if (Response.VALID) {
-									App.LOG_USER (Response.USER_D.NAME, Response.USER_D.ID, Response.USER_D.AVATAR, Response.USER_D.PTS, this);
+							var loginResponse = JsonConvert.DeserializeObject<LoginResponse> (response);
+							if (loginResponse.VALID) {
+									App.LOG_USER (loginResponse.USER_D.NAME, loginResponse.USER_D.ID, loginResponse.USER_D.AVATAR, loginResponse.USER_D.PTS, this);
 									App.LOGOUT_ANONYMOUSE_USER (this);
                             
 								progressDialog.Dismiss ();
@@ -155,8 +155,8 @@ namespace dorleza
 								// Finish every activity queued for closing, then clear the list so
 								// a later login does not finish them twice.
 								if (App.ACTIVITY_TO_CLOSE != null) {
-									App.ACTIVITY_TO_CLOSE.ForEach (Activity => {
-										Activity.Finish ();
+									App.ACTIVITY_TO_CLOSE.ForEach (activity => {
+										activity.Finish ();
 									});
 									App.ACTIVITY_TO_CLOSE = null;
 								}
@@ -177,7 +177,7 @@ namespace dorleza
 				}
 					 
 				} else {
-					RunOnUiThread(()=>LoginError2());
+					RunOnUiThread(()=>LoginNoInternet());
 			}
 		}
 		void LoginClick(object sender, EventArgs e)
@@ -318,11 +318,11 @@ namespace dorleza
 
 				App.LOG ("FACEBOOK",response);
 				try {
-					var Response = JsonConvert.DeserializeObject<LoginResponse> (response);
+					var loginResponse = JsonConvert.DeserializeObject<LoginResponse> (response);
 					// A reply that is not VALID is shown as the email already existing.
-					if (Response.VALID) {
-						App.LOG ("AVATAR","REGISTER FB RESP: "+Response.USER_D.AVATAR);
-						App.LOG_USER (Response.USER_D.NAME, Response.USER_D.ID, Response.USER_D.AVATAR, Response.USER_D.PTS, this);
+					if (loginResponse.VALID) {
+						App.LOG ("AVATAR","REGISTER FB RESP: "+loginResponse.USER_D.AVATAR);
+						App.LOG_USER (loginResponse.USER_D.NAME, loginResponse.USER_D.ID, loginResponse.USER_D.AVATAR, loginResponse.USER_D.PTS, this);
 						App.LOGOUT_ANONYMOUSE_USER (this);
 						progressDialog.Dismiss ();
 						App.LOG ("FACEBOOK", "Starting HOME ACTIVITY");
@@ -337,9 +337,9 @@ namespace dorleza
 							App.LOG ("FACEBOOK","App.StartActivity is null");
 						}
 						if (App.ACTIVITY_TO_CLOSE != null) {
-							App.ACTIVITY_TO_CLOSE.ForEach (Activity => {
-								App.LOG ("FACEBOOK", "CLOSING ACTIVITY "+Activity.ComponentName.ClassName);
-								Activity.Finish ();
+							App.ACTIVITY_TO_CLOSE.ForEach (activity => {
+								App.LOG ("FACEBOOK", "CLOSING ACTIVITY "+activity.ComponentName.ClassName);
+								activity.Finish ();
 							});
 							App.ACTIVITY_TO_CLOSE = null;
 						}
@@ -365,7 +365,7 @@ namespace dorleza
 			CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_title), GetString(Resource.String.error_connection),
 				GetString(Resource.String.alert_poz), GetString(Resource.String.alert_nie), Login).Show();
 		}
-		void LoginError2() {
+		void LoginNoInternet() {
 			CustomDialog.CustomAlertDialog(this, GetString(Resource.String.alert_title), GetString(Resource.String.alert_critical_error),
 				GetString(Resource.String.alert_poz), GetString(Resource.String.alert_nie), Login).Show();
 		}

@@ -56,10 +56,10 @@ namespace dorleza
                 builder.SetView(view);
                 _dial = builder.Create();
 
-                Button btRight = view.FindViewById<Button>(Resource.Id.btOk);
-                btRight.SetTypeface(App.GetFontBold(this), TypefaceStyle.Normal);
-                btRight.Text = "ZROZUMIAŁEM";
-                btRight.Click += RegisterAnonymouseClick;
+                Button btOk = view.FindViewById<Button>(Resource.Id.btOk);
+                btOk.SetTypeface(App.GetFontBold(this), TypefaceStyle.Normal);
+                btOk.Text = "ZROZUMIAŁEM";
+                btOk.Click += RegisterAnonymouseClick;
 
                 _dial.Show();
             };

@@ -36,7 +36,7 @@ namespace dorleza
 		private IMenuItem menu_fav_on, menu_fav_off;
 		Decimal _price_bill;
 
-		int imgzise, g_width, g_height;
+		int imgsize, g_width, g_height;
 		ProgressDialog progressDialog;
 		ImageView imgMain;
 		Button btGetOffer;
@@ -78,11 +78,11 @@ namespace dorleza
 			int infoViewW = 870;
 
 			int widthPixels = this.Resources.DisplayMetrics.WidthPixels;
-			int height2 = widthPixels * infoViewH / infoViewW;
+			int imgHeight = widthPixels * infoViewH / infoViewW;
 
 			imgMain = FindViewById<ImageView> (Resource.Id.imgViewImage2);
 			imgMain.LayoutParameters.Width = widthPixels;
-			imgMain.LayoutParameters.Height = height2;
+			imgMain.LayoutParameters.Height = imgHeight;
 
 			btGetOffer = FindViewById<Button> (Resource.Id.btGetOffer);
 			btGetOffer.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
@@ -126,7 +126,7 @@ namespace dorleza
 			tbTerms = FindViewById<TextView> (Resource.Id.tbTerms);
 			tbTermsTitle = FindViewById<TextView> (Resource.Id.tbTermsTitle);
 
-			imgzise = (this.Resources.DisplayMetrics.WidthPixels - (int)(20 *  this.Resources.DisplayMetrics.Density)) / 3;
+			imgsize = (this.Resources.DisplayMetrics.WidthPixels - (int)(20 *  this.Resources.DisplayMetrics.Density)) / 3;
 			galleryContainer = FindViewById<LinearLayout> (Resource.Id.galleryContainer);
 
 			if (!_FROM_PUSH) {
@@ -230,8 +230,8 @@ namespace dorleza
 
 					galleryContainer.AddView (imgview);
 					imgview.SetAdjustViewBounds (true);
-					imgview.LayoutParameters.Width = imgzise;
-					imgview.LayoutParameters.Height = imgzise;
+					imgview.LayoutParameters.Width = imgsize;
+					imgview.LayoutParameters.Height = imgsize;
 					ImageLoader.Instance.DisplayImage (gal_item, imgview);      
 
 				}
@@ -245,21 +245,21 @@ namespace dorleza
 					View bcr_Layout = LayoutInflater.Inflate (Resource.Layout.BCR_Layout, null);
 					tbPriceTite = bcr_Layout.FindViewById<TextView> (Resource.Id.tbPriceTite);
 					tbPriceTite.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
-					EditText username = bcr_Layout.FindViewById (Resource.Id.bcr_value) as EditText;
+					EditText billValue = bcr_Layout.FindViewById (Resource.Id.bcr_value) as EditText;
 					string current = string.Empty;
-					username.TextChanged += (object sender, Android.Text.TextChangedEventArgs e2) => {
+					billValue.TextChanged += (object sender, Android.Text.TextChangedEventArgs e2) => {
 
 						if (!e2.Text.ToString().Equals(current)) {
 
 							string str = e2.Text.ToString().Replace(",", string.Empty).Replace(".", string.Empty).Replace("z", string.Empty).Replace("ł", string.Empty);
 							if (str.Length == 0)
 								return;
-							double people = double.Parse(str);
-							String formatted = NumberFormat.GetCurrencyInstance(new Locale("pl", "PL")).Format((people / 100));
+							double amount = double.Parse(str);
+							String formatted = NumberFormat.GetCurrencyInstance(new Locale("pl", "PL")).Format((amount / 100));
 							current = formatted;
 
-							username.Text = formatted;
-							username.SetSelection (formatted.Length - 3);
+							billValue.Text = formatted;
+							billValue.SetSelection (formatted.Length - 3);
 						}
 					};
 
@@ -270,8 +270,8 @@ namespace dorleza
 					builder.Create().Show ();
 					Handler handler = new Handler ();
 					handler.PostDelayed (delegate {
-						username.DispatchTouchEvent (MotionEvent.Obtain (SystemClock.UptimeMillis (), SystemClock.UptimeMillis (), MotionEventActions.Down, 0, 0, 0));
-						username.DispatchTouchEvent (MotionEvent.Obtain (SystemClock.UptimeMillis (), SystemClock.UptimeMillis (), MotionEventActions.Up, 0, 0, 0));
+						billValue.DispatchTouchEvent (MotionEvent.Obtain (SystemClock.UptimeMillis (), SystemClock.UptimeMillis (), MotionEventActions.Down, 0, 0, 0));
+						billValue.DispatchTouchEvent (MotionEvent.Obtain (SystemClock.UptimeMillis (), SystemClock.UptimeMillis (), MotionEventActions.Up, 0, 0, 0));
 					}, 200);
 
 				} else {
@@ -450,7 +450,7 @@ namespace dorleza
 			progressDialog = ProgressDialog.Show (this, "Ładowanie", "Proszę czekać...");
 			progressDialog.SetContentView (Resource.Layout.progressbar_progress);
 
-			string has_error = await sale_insert_task(OFFER_ID, ANONYMOUSE_USER, USER, BILL);
+			string response = await sale_insert_task(OFFER_ID, ANONYMOUSE_USER, USER, BILL);
 
 			progressDialog.Dismiss();
 
@@ -458,7 +458,7 @@ namespace dorleza
 			string msg2 = "Właśnie skorzystałeś z oferty";
 			bool is_ok = true;
 
-			if(has_error != "OK"){
+			if(response != "OK"){
 				is_ok = false;
 				msg = "Wystąpił problem";
 				msg2 = "Wystąpił problem z przesłaniem informacji o zakupie na serwer. Kliknij przycisk \"Ponów\" aby spróbować ponownie";
@@ -722,18 +722,18 @@ namespace dorleza
 
 
 			AlertDialog.Builder builder = new AlertDialog.Builder (this);
-			View emailLayout = LayoutInflater.Inflate (Resource.Layout.Success_Layout, null);
-			TextView tb_title = emailLayout.FindViewById<TextView> (Resource.Id.tbmsgtitle);
-			TextView tb_msg = emailLayout.FindViewById<TextView> (Resource.Id.tbmsg);
+			View successLayout = LayoutInflater.Inflate (Resource.Layout.Success_Layout, null);
+			TextView tb_title = successLayout.FindViewById<TextView> (Resource.Id.tbmsgtitle);
+			TextView tb_msg = successLayout.FindViewById<TextView> (Resource.Id.tbmsg);
 			tb_title.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
 			tb_msg.SetTypeface (App.GetFontNormal (this), TypefaceStyle.Normal);
 			tb_title.Text = msg;
 			tb_msg.Text = msg2;
 
-			builder.SetView (emailLayout);
+			builder.SetView (successLayout);
 			AlertDialog _dial = builder.Create ();
 
-			Button ok = emailLayout.FindViewById (Resource.Id.btOk) as Button;
+			Button ok = successLayout.FindViewById (Resource.Id.btOk) as Button;
 			ok.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
 			ok.Text = (!ret) ? "Ponów" : "OK";
 			ok.Click += delegate {
@@ -837,22 +837,22 @@ namespace dorleza
 		private Android.App.AlertDialog CustomAlertDialog(string title, string content, string leftBtTitle, string rightBtTitle, bool finish, long OFFER_ID)
 		{
 			Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder (this);
-			View emailLayout = LayoutInflater.From (this).Inflate (Resource.Layout.Alert_Layout, null);
-			TextView text_title = emailLayout.FindViewById<TextView> (Resource.Id.tbmsgtitle);
-			TextView text_content = emailLayout.FindViewById<TextView> (Resource.Id.tbmsg);
+			View alertLayout = LayoutInflater.From (this).Inflate (Resource.Layout.Alert_Layout, null);
+			TextView text_title = alertLayout.FindViewById<TextView> (Resource.Id.tbmsgtitle);
+			TextView text_content = alertLayout.FindViewById<TextView> (Resource.Id.tbmsg);
 			text_title.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
 			text_content.SetTypeface (App.GetFontNormal (this), TypefaceStyle.Normal);
 			text_title.Text = title;
 			text_content.Text = content;
 
-			builder.SetView (emailLayout);
+			builder.SetView (alertLayout);
 			Android.App.AlertDialog _dial = builder.Create ();
 
 			_dial.SetCancelable (false);
 			_dial.SetCanceledOnTouchOutside (false);
 
-			Button leftBt = emailLayout.FindViewById<Button> (Resource.Id.btLeft);
-			Button rightBt = emailLayout.FindViewById<Button> (Resource.Id.btRight);
+			Button leftBt = alertLayout.FindViewById<Button> (Resource.Id.btLeft);
+			Button rightBt = alertLayout.FindViewById<Button> (Resource.Id.btRight);
 
 			leftBt.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);
 			rightBt.SetTypeface (App.GetFontBold (this), TypefaceStyle.Normal);

@@ -207,7 +207,7 @@ namespace dorleza
         TextView tbTerms;
         TextView tbTermsTitle;
         LinearLayout galleryContainer;
-        int imgzise;
+        int imgsize;
 
         public static string GoogleMapUrl(double lat, double lng, int width, int height, int scale)
         {
@@ -318,8 +318,8 @@ namespace dorleza
                             {
                                 tbTermsTitle.Visibility = ViewStates.Gone;
                                 tbTerms.Visibility = ViewStates.Gone;
-                                LinearLayout temsdecline = FindViewById<LinearLayout>(Resource.Id.termsdecline);
-                                temsdecline.Visibility = ViewStates.Gone;
+                                LinearLayout termsdecline = FindViewById<LinearLayout>(Resource.Id.termsdecline);
+                                termsdecline.Visibility = ViewStates.Gone;
                             }
 
                             galleryContainer.Click += delegate {
@@ -331,20 +331,20 @@ namespace dorleza
                             foreach (string item in offer.GAL)
                             {
                                 var gal = new ImageView(this);
-                                string img_url2;
+                                string gal_url;
                                 if(item.Contains("O"))
                                 {
-                                    img_url2 = "http://cdn.dealsapp.example/offers/" + item.Remove(item.Length - 2) + "-list.jpg";
+                                    gal_url = "http://cdn.dealsapp.example/offers/" + item.Remove(item.Length - 2) + "-list.jpg";
                                 }
                                 else
                                 {
-                                    img_url2 = "http://cdn.dealsapp.example/locales/" + item.Remove(item.Length - 2) + "-list.jpg";
+                                    gal_url = "http://cdn.dealsapp.example/locales/" + item.Remove(item.Length - 2) + "-list.jpg";
                                 }
                                 galleryContainer.AddView(gal);
                                 gal.SetAdjustViewBounds(true);
-                                gal.LayoutParameters.Width = imgzise;
-                                gal.LayoutParameters.Height = imgzise;
-                                ImageLoader.Instance.DisplayImage(img_url2, gal);
+                                gal.LayoutParameters.Width = imgsize;
+                                gal.LayoutParameters.Height = imgsize;
+                                ImageLoader.Instance.DisplayImage(gal_url, gal);
                             }
 
                             _progressDialog.Dismiss();
@@ -354,8 +354,8 @@ namespace dorleza
                     {
                         RunOnUiThread(() =>
                         {
-                            AlertDialog.Builder msg2 = new AlertDialog.Builder(this);
-                            Android.App.AlertDialog dialog = msg2.Create();
+                            AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                            Android.App.AlertDialog dialog = builder.Create();
                             dialog.SetIconAttribute(Android.Resource.Attribute.AlertDialogIcon);
                             dialog.SetTitle(Resource.String.dialog1_eerror5);
                             dialog.SetButton(GetString(Resource.String.ok), (s, ev) =>
@@ -387,8 +387,8 @@ namespace dorleza
             {
                 RunOnUiThread(() =>
                 {
-                    AlertDialog.Builder msg = new AlertDialog.Builder(this);
-                    Android.App.AlertDialog dialog = msg.Create();
+                    AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                    Android.App.AlertDialog dialog = builder.Create();
                     dialog.SetIconAttribute(Android.Resource.Attribute.AlertDialogIcon);
                     dialog.SetTitle(Resource.String.dialog1_eerror4);
                     dialog.SetButton(GetString(Resource.String.ok), (s, ev) =>
@@ -417,12 +417,12 @@ namespace dorleza
             int width = 870;
             int height = 420;
 
-            int width2 = Resources.DisplayMetrics.WidthPixels;
-            int height2 = width2 * height / width;
+            int widthPixels = Resources.DisplayMetrics.WidthPixels;
+            int imgHeight = widthPixels * height / width;
 
             imgMain = FindViewById<ImageView>(Resource.Id.imageView1);
-            imgMain.LayoutParameters.Width = width2;
-            imgMain.LayoutParameters.Height = height2;
+            imgMain.LayoutParameters.Width = widthPixels;
+            imgMain.LayoutParameters.Height = imgHeight;
 
             Button btnScan = FindViewById<Button>(Resource.Id.scanEntryBtn);
             btnScan.SetTypeface(App.GetFontBold(this), Android.Graphics.TypefaceStyle.Normal);
@@ -456,7 +456,7 @@ namespace dorleza
             tbTerms = FindViewById<TextView>(Resource.Id.tbTerms);
             tbTermsTitle = FindViewById<TextView>(Resource.Id.tbTermsTitle);
 
-            imgzise = (this.Resources.DisplayMetrics.WidthPixels - (int)(20 * this.Resources.DisplayMetrics.Density)) / 3;
+            imgsize = (this.Resources.DisplayMetrics.WidthPixels - (int)(20 * this.Resources.DisplayMetrics.Density)) / 3;
             galleryContainer = FindViewById<LinearLayout>(Resource.Id.galleryContainer);
             if (Intent.Extras != null)
             {
@@ -551,9 +551,9 @@ namespace dorleza
             switch (item.ItemId)
             {
                 case Android.Resource.Id.Home:
-                    Intent qq = new Intent(this, typeof(HomeActivity));
-                    qq.AddFlags(ActivityFlags.ClearTop | ActivityFlags.ReorderToFront);
-                    this.StartActivity(qq);
+                    Intent homeIntent = new Intent(this, typeof(HomeActivity));
+                    homeIntent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.ReorderToFront);
+                    this.StartActivity(homeIntent);
                     this.Finish();
                     OverridePendingTransition(Resource.Animation.hold, Resource.Animation.slide_out_left);
                     return true;

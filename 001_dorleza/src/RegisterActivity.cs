@@ -130,27 +130,27 @@ namespace dorleza
 				return;
 			}
 
-			LoginResponse Response = null;
+			LoginResponse loginResponse = null;
 			if (response != "false") {
 				try {
-					Response = JsonConvert.DeserializeObject<LoginResponse> (response);
+					loginResponse = JsonConvert.DeserializeObject<LoginResponse> (response);
 				} catch (JsonException) {
 				}
 			}
 
-			if (Response != null && Response.VALID) {
-				App.LOG_USER (Response.USER_D.NAME, Response.USER_D.ID, Response.USER_D.AVATAR, Response.USER_D.PTS, this);
+			if (loginResponse != null && loginResponse.VALID) {
+				App.LOG_USER (loginResponse.USER_D.NAME, loginResponse.USER_D.ID, loginResponse.USER_D.AVATAR, loginResponse.USER_D.PTS, this);
 				App.LOGOUT_ANONYMOUSE_USER (this);
 				StartActivity (typeof(HomeActivity));
 				// The login screen queued itself for closing when it opened this one.
 				if (App.ACTIVITY_TO_CLOSE != null) {
-					App.ACTIVITY_TO_CLOSE.ForEach (Activity => {
-						Activity.Finish ();
+					App.ACTIVITY_TO_CLOSE.ForEach (activity => {
+						activity.Finish ();
 					});
 					App.ACTIVITY_TO_CLOSE = null;
 				}
 				this.Finish ();
-			} else if (Response != null) {
+			} else if (loginResponse != null) {
 				CustomDialog.CustomCloseDialog (this, GetString (Resource.String.alert_title), "Konto z tym adresem e-mail już istnieje.",
 					GetString (Resource.String.alert_act_ok), delegate {}).Show ();
 			} else {

@@ -41,7 +41,7 @@ namespace dorleza
 			base.OnPostExecute (result);
 			_progressDialog.Dismiss ();
 
-			string con = result.ToString();
+			string content = result.ToString();
 
 			// Custom Dialog
 			string header = "Właśnie skorzystałeś z oferty";
@@ -53,7 +53,7 @@ namespace dorleza
 			tbHeader.SetTypeface (App.GetFontBold (_context), TypefaceStyle.Normal);
 			tbContent.SetTypeface (App.GetFontNormal (_context), TypefaceStyle.Normal);
 			tbHeader.Text = header;
-			tbContent.Text = con;
+			tbContent.Text = content;
 			builder.SetView (view);
 			AlertDialog _dial = builder.Create ();
 
