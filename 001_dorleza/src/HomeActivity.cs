@@ -671,7 +671,7 @@ namespace dorleza
                                 // The list requests 15 items per page for the current page and
                                 // category. The PAGES value in the response sets how far LoadMore
                                 // may go.
-                                string url = App.url_api + "get/items.ashx?mode=1&page=" + this.current_page + " &items=15&CAT=" + this.current_cat;
+                                string url = App.url_api + "get/items.ashx?mode=" + Dict.PagerList + "&page=" + this.current_page + " &items=15&CAT=" + this.current_cat;
 
                                 var v = await GetDataTask(url);
                                 if (!String.IsNullOrEmpty(v))
@@ -736,7 +736,7 @@ namespace dorleza
                         f.ShowLoader();
                         if (App.IS_CONNECTED(this))
                         {
-                            string url_refresh = App.url_api + "get/items.ashx?mode=1&page=" + this.current_page + " &items=15&CAT=" + this.current_cat;
+                            string url_refresh = App.url_api + "get/items.ashx?mode=" + Dict.PagerList + "&page=" + this.current_page + " &items=15&CAT=" + this.current_cat;
 
                             var res = await GetDataTask(url_refresh);
                             if (!string.IsNullOrEmpty(res))
@@ -775,7 +775,7 @@ namespace dorleza
                         {
                             // A pull always fetches page 1 and resets current_page only after
                             // success, so earlier LoadMore pages are dropped.
-                            string url = App.url_api + "get/items.ashx?mode=1&page=1&items=15&CAT=" + this.current_cat;
+                            string url = App.url_api + "get/items.ashx?mode=" + Dict.PagerList + "&page=1&items=15&CAT=" + this.current_cat;
 
                             var res = await GetDataTask(url);
                             if (!string.IsNullOrEmpty(res))
@@ -852,7 +852,7 @@ namespace dorleza
                             // The next page is computed locally, and current_page advances only
                             // after a successful response. A failed request retries the same page.
                             var _next_page = this.current_page + 1;
-                            string url = App.url_api + "get/items.ashx?mode=1&page=" + _next_page + "&items=15&CAT=" + this.current_cat;
+                            string url = App.url_api + "get/items.ashx?mode=" + Dict.PagerList + "&page=" + _next_page + "&items=15&CAT=" + this.current_cat;
 
                             var res = await GetDataTask(url);
 
